@@ -567,4 +567,178 @@ namespace ZalreNix {
             }
         }
     }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ZalreNixFault", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(ZalreNix.AuthenticationFailedFault))]
+    public partial class ZalreNixFault : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private ZalreNix.ZalreNixFaultType FaultTypeField;
+        
+        private string MessageField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ZalreNix.ZalreNixFaultType FaultType {
+            get {
+                return this.FaultTypeField;
+            }
+            set {
+                this.FaultTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message {
+            get {
+                return this.MessageField;
+            }
+            set {
+                this.MessageField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AuthenticationFailedFault", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public partial class AuthenticationFailedFault : ZalreNix.ZalreNixFault {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ZalreNixFaultType", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum ZalreNixFaultType : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AuthenticationFailed = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PTZAccessDenied = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PTZIsLocked = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PTZPriorityTooLow = 3,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.FlagsAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PtzCapabilities", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum PtzCapabilities : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PanWithoutSpeed = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PanWithSpeed = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TiltWithoutSpeed = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TiltWithSpeed = 8,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ZoomWithoutSpeed = 16,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ZoomWithSpeed = 32,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FocusWithoutSpeed = 64,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FocusWithSpeed = 128,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IrisWithoutSpeed = 256,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IrisWithSpeed = 512,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GoToPreset = 1024,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GetNbOfSupportedPresets = 2048,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SetAuxiliary = 4096,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ClearAuxiliary = 8192,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GetNbOfSupportedAuxiliaries = 16384,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RunPattern = 32768,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GetNbOfSupportedPatterns = 65536,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PtzMenuCommand", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum PtzMenuCommand : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Hide = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Show = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Up = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Down = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Left = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Right = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Enter = 6,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MediaStreamQuality", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum MediaStreamQuality : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Full = 0,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PtzOperation", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum PtzOperation : int {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PtzFeature", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum PtzFeature : int {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PtzFeatureModes", Namespace="http://schemas.syravex.com/2010/04/12/ZalreNix/")]
+    public enum PtzFeatureModes : int {
+    }
 }

@@ -5,8 +5,6 @@ namespace ZalreNix {
 	using System;
 	
 	
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 	public partial class ServiceClient : System.ServiceModel.ClientBase<ZalreNix.IService>, ZalreNix.IService {
 
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]

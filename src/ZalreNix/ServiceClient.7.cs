@@ -43,13 +43,13 @@ namespace ZalreNix {
         
         private void OnPtzMoveToHomePositionCompleted(object state) {
             // This runs through the SynchronizationContext that was current when
-            // PtzMoveToHomePositionAsync was called, for example a UI thread. When hk is null the
+            // PtzMoveToHomePositionAsync was called, for example a UI thread. When PtzMoveToHomePositionCompleted is null the
             // call finishes and its outcome, error included, reaches no one.
-            if ((this.hk != null)) {
+            if ((this.PtzMoveToHomePositionCompleted != null)) {
                 // The cast holds because ClientBase.InvokeAsync passes an
                 // InvokeAsyncCompletedEventArgs as the posted state.
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hk(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.PtzMoveToHomePositionCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -112,9 +112,9 @@ namespace ZalreNix {
         }
         
         private void OnPtzFlip180DegreesCompleted(object state) {
-            if ((this.hl != null)) {
+            if ((this.PtzFlip180DegreesCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hl(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.PtzFlip180DegreesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -133,7 +133,7 @@ namespace ZalreNix {
                 this.onPtzFlip180DegreesCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnPtzFlip180DegreesCompleted);
             }
             // Returns at once; outcome and errors arrive only through the completion path, raised
-            // through hl.
+            // through PtzFlip180DegreesCompleted.
             base.InvokeAsync(this.onBeginPtzFlip180DegreesDelegate, new object[] {
                         camera}, this.onEndPtzFlip180DegreesDelegate, this.onPtzFlip180DegreesCompletedDelegate, userState);
         }
@@ -167,9 +167,9 @@ namespace ZalreNix {
         }
         
         private void OnPingCompleted(object state) {
-            if ((this.hm != null)) {
+            if ((this.PingCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hm(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.PingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -218,9 +218,9 @@ namespace ZalreNix {
         }
         
         private void OnGetEncryptionKeyCompleted(object state) {
-            if ((this.hn != null)) {
+            if ((this.GetEncryptionKeyCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hn(this, new GetEncryptionKeyCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetEncryptionKeyCompleted(this, new GetEncryptionKeyCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -283,11 +283,11 @@ namespace ZalreNix {
         }
         
         private void OnLoginCompleted(object state) {
-            if ((this.ho != null)) {
+            if ((this.LoginCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
                 // On failure e.Error is set and e.Results is null, but the args are still built,
                 // so handlers learn of the failure only through Error.
-                this.ho(this, new LoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.LoginCompleted(this, new LoginCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace ZalreNix {
         }
         
         private void OnLogoutCompleted(object state) {
-            if ((this.hp != null)) {
+            if ((this.LogoutCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hp(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.LogoutCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -403,9 +403,9 @@ namespace ZalreNix {
         }
         
         private void OnGetCameraBasicInfoCompleted(object state) {
-            if ((this.hq != null)) {
+            if ((this.GetCameraBasicInfoCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hq(this, new GetCameraBasicInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetCameraBasicInfoCompleted(this, new GetCameraBasicInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -460,12 +460,12 @@ namespace ZalreNix {
         }
         
         /// <summary>
-        /// When hr is null the status result is dropped once the call completes.
+        /// When GetCameraStatusCompleted is null the status result is dropped once the call completes.
         /// </summary>
         private void OnGetCameraStatusCompleted(object state) {
-            if ((this.hr != null)) {
+            if ((this.GetCameraStatusCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.hr(this, new GetCameraStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetCameraStatusCompleted(this, new GetCameraStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -90,18 +90,18 @@ namespace ZalreNix
                         }
                     }
                 }
+                else if (faultException != null)
+                {
+                    responseMsg.Exception = faultException;
+                    responseMsg.SetErrorInfo(UnitDriverCommon.StatusCode.Fault, faultException.Message);
+                    handled = true;
+                }
                 else if (communicationException != null)
                 {
                     responseMsg.Exception = communicationException;
                     // Channel-level WCF failures are reported as Timeout, the same as an
                     // unreachable unit.
                     responseMsg.SetErrorInfo(UnitDriverCommon.StatusCode.Timeout, communicationException.Message);
-                    handled = true;
-                }
-                else if (faultException != null)
-                {
-                    responseMsg.Exception = faultException;
-                    responseMsg.SetErrorInfo(UnitDriverCommon.StatusCode.Fault, faultException.Message);
                     handled = true;
                 }
                 else
