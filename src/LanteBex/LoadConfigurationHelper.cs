@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Xml;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Configuration;
@@ -55,7 +57,11 @@ namespace LanteBex
                     System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                     BindingsSection bindingsSection = BindingsSection.GetSection(config);
-                    bindingsSection.SectionInformation.SetRawXml(String.Format("<bindings>{0}</bindings>", bindingXml));
+                    String rawXml = String.Format("<bindings>{0}</bindings>", bindingXml);
+                    bindingsSection.SectionInformation.SetRawXml(rawXml);
+                    // Mono's SetRawXml only stores the text, so the section is made to read it.
+                    typeof(ConfigurationSection).GetMethod("DeserializeSection", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(bindingsSection, new object[] { XmlReader.Create(new StringReader(rawXml)) });
 
                     BindingCollectionElement bindingCollectionElement = null;
                     // Only the first collection with a configured binding is used, and within it

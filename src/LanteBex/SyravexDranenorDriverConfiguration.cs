@@ -27,4 +27,37 @@ namespace LanteBex
             }
         }
     }
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class SyravexDranenorBinding {
+        
+        private string protocolField;
+        
+        private string xmlFileNameField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Protocol {
+            get {
+                return this.protocolField;
+            }
+            set {
+                this.protocolField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string XmlFileName {
+            get {
+                return this.xmlFileNameField;
+            }
+            set {
+                this.xmlFileNameField = value;
+            }
+        }
+    }
 }

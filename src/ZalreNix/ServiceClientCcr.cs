@@ -17,7 +17,7 @@ namespace ZalreNix
 	/// the reply has been handled. Faults never reach the caller as exceptions; they go through
 	/// SoapFaultHelper into the ResponseMsg passed in.
 	/// </summary>
-	public class ServiceClientCcr : ServiceClient
+	public class ServiceClientCcr : ServiceClient, IDisposable
 	{
 		#region Constructor
 		/// <summary>
@@ -34,6 +34,14 @@ namespace ZalreNix
 		/// configuration.
 		/// </summary>
 		public ServiceClientCcr()
+		{
+		}
+
+		/// <summary>
+		/// Leaves a call still in flight alone: callers dispose the client as soon as the call has
+		/// started, and Mono's ClientBase would abort it. Close ends the client.
+		/// </summary>
+		void IDisposable.Dispose()
 		{
 		}
 

@@ -56,31 +56,3 @@ namespace UnitDriverBase
         public StatusCode StatusCode { get; private set; }
     }
 }
-
-namespace UnitDriverCommon
-{
-    public enum StatusCode
-    {
-        Ok,
-        Fail,
-        Fault,
-        Timeout,
-        Authentication,
-        AuthenticationFailed,
-        Unauthorized,
-        NotFound,
-        ConfigurationError,
-        CommunicationError,
-        InvalidHierarchy,
-        DISCOVER_SCUCCESS,
-        DISCOVER_UNSUPPORTED,
-    }
-
-    /// <summary>What every answer carries: its status and the details of an error.</summary>
-    public class ResponseParams
-    {
-        public StatusCode StatusCode { get; set; }
-
-        public string StatusDetails { get; set; }
-    }
-}
