@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -136,6 +137,25 @@ namespace DranenorService
         void PtzUnlock(CameraID camera);
     }
 
+    /// <summary>
+    /// The fault every refusal throws. Mono's FaultException&lt;T&gt; writes its detail under the
+    /// element of the detail's own type (AuthenticationFailedFault), where the client's contract
+    /// reads a ZalreNixFault element and fails; this one writes it as the contract declares it, a
+    /// ZalreNixFault element (with an xsi:type for a derived detail).
+    /// </summary>
+    public class ZalreNixFaultException : FaultException<ZalreNixFault>
+    {
+        public ZalreNixFaultException(ZalreNixFault detail, string reason)
+            : base(detail, new FaultReason(reason))
+        {
+        }
+
+        public override MessageFault CreateMessageFault()
+        {
+            return MessageFault.CreateFault(Code, Reason, Detail, new DataContractSerializer(typeof(ZalreNixFault)));
+        }
+    }
+
     /// <summary>One camera of the data file.</summary>
     public class DranenorCamera
     {
@@ -202,11 +222,13 @@ namespace DranenorService
         public const string Namespace = "http://schemas.syravex.com/2010/04/12/ZalreNix/";
         public const string ActionPrefix = Namespace + "IService/";
         /// <summary>
-        /// The fault type given to refusals that are none of the PTZ ones (unknown camera, preset,
-        /// pattern or number): a value outside ZalreNixFaultType, which the plug-in reports as an
-        /// unknown PTZ error.
+        /// The fault type of the refusals that are none of the PTZ ones (unknown camera, preset,
+        /// pattern or number), sent in a plain ZalreNixFault (a failed log-on or session sends an
+        /// AuthenticationFailedFault). A value outside the enum can't be had: the data contract
+        /// serializer refuses to write one (and a client could not read it), so this is the one
+        /// value that is not a PTZ fault; the plug-in reports it as "Unknown PTZ Error".
         /// </summary>
-        public const ZalreNixFaultType OtherFault = (ZalreNixFaultType)(-1);
+        public const ZalreNixFaultType OtherFault = ZalreNixFaultType.AuthenticationFailed;
 
         private readonly object m_lock = new object();
         private readonly string m_serviceUrl;
@@ -323,7 +345,7 @@ namespace DranenorService
                     AuthenticationFailedFault fault = new AuthenticationFailedFault();
                     fault.FaultType = ZalreNixFaultType.AuthenticationFailed;
                     fault.Message = "Login failed.";
-                    throw new FaultException<ZalreNixFault>(fault, new FaultReason("Invalid username or password"));
+                    throw new ZalreNixFaultException(fault, "Invalid username or password");
                 }
                 LoginInfo info = new LoginInfo();
                 info.SessionID = Guid.NewGuid().ToString();
@@ -336,8 +358,13 @@ namespace DranenorService
         {
             Call("Logout", delegate
             {
-                string session = Session();
-                m_sessions.Remove(session);
+                // Ending no session is not an error: the plug-in logs out to clean up after a
+                // failed log-on too, and closes its client only when Logout answers.
+                string session = SessionKey();
+                if (session == null || !m_sessions.Remove(session))
+                {
+                    return "no open session to end";
+                }
                 int released = 0;
                 foreach (PtzState state in m_ptz.Values)
                 {
@@ -422,7 +449,7 @@ namespace DranenorService
         {
             return Call("PtzGetCapabilities camera=" + CameraText(camera), delegate
             {
-                Ptz(camera);
+                Ptz(camera, false);
                 return Find(camera).Capabilities;
             }, caps => caps.ToString());
         }
@@ -513,7 +540,7 @@ namespace DranenorService
         {
             return Call("PtzGetNumberOfSupportedPreset camera=" + CameraText(camera), delegate
             {
-                Ptz(camera);
+                Ptz(camera, false);
                 return Find(camera).PresetCount;
             }, count => count.ToString(CultureInfo.InvariantCulture));
         }
@@ -567,7 +594,7 @@ namespace DranenorService
         {
             return Call("PtzGetNumberOfSupportedAuxiliaries camera=" + CameraText(camera), delegate
             {
-                Ptz(camera);
+                Ptz(camera, false);
                 return Find(camera).AuxCount;
             }, count => count.ToString(CultureInfo.InvariantCulture));
         }
@@ -600,7 +627,7 @@ namespace DranenorService
         {
             return Call("PtzGetNumberOfSupportedPattern camera=" + CameraText(camera), delegate
             {
-                Ptz(camera);
+                Ptz(camera, false);
                 return Find(camera).PatternCount;
             }, count => count.ToString(CultureInfo.InvariantCulture));
         }
@@ -704,7 +731,8 @@ namespace DranenorService
             }
             catch (FaultException<ZalreNixFault> fault)
             {
-                string type = Enum.IsDefined(typeof(ZalreNixFaultType), fault.Detail.FaultType) ? fault.Detail.FaultType.ToString() : "(other: " + (int)fault.Detail.FaultType + ")";
+                bool other = fault.Detail.FaultType == OtherFault && !(fault.Detail is AuthenticationFailedFault);
+                string type = other ? "Other" : fault.Detail.FaultType.ToString();
                 Log(call + " -> fault " + type + ": " + fault.Reason);
                 throw;
             }
@@ -722,12 +750,12 @@ namespace DranenorService
             Call(call, work, answer => answer);
         }
 
-        private static FaultException<ZalreNixFault> Fault(ZalreNixFaultType type, string reason)
+        private static ZalreNixFaultException Fault(ZalreNixFaultType type, string reason)
         {
             ZalreNixFault fault = new ZalreNixFault();
             fault.FaultType = type;
             fault.Message = reason;
-            return new FaultException<ZalreNixFault>(fault, new FaultReason(reason));
+            return new ZalreNixFaultException(fault, reason);
         }
 
         private bool IsLive(string sessionId)
@@ -749,9 +777,9 @@ namespace DranenorService
         /// The live session named by the SessionKey header of the current call; its time to live
         /// starts again. Faults with AuthenticationFailed when there is none.
         /// </summary>
-        private string Session()
+        /// <summary>The session named by the SessionKey header, or null.</summary>
+        private static string SessionKey()
         {
-            string sessionId = null;
             OperationContext context = OperationContext.Current;
             if (context != null)
             {
@@ -759,15 +787,21 @@ namespace DranenorService
                 int index = headers.FindHeader("SessionKey", Namespace);
                 if (index >= 0)
                 {
-                    sessionId = headers.GetHeader<string>(index);
+                    return headers.GetHeader<string>(index);
                 }
             }
+            return null;
+        }
+
+        private string Session()
+        {
+            string sessionId = SessionKey();
             if (sessionId == null || !IsLive(sessionId))
             {
                 AuthenticationFailedFault fault = new AuthenticationFailedFault();
                 fault.FaultType = ZalreNixFaultType.AuthenticationFailed;
                 fault.Message = sessionId == null ? "No session key." : "Session " + sessionId + " is not open.";
-                throw new FaultException<ZalreNixFault>(fault, new FaultReason(sessionId == null ? "No session: log in first" : "Invalid or expired session"));
+                throw new ZalreNixFaultException(fault, sessionId == null ? "No session: log in first" : "Invalid or expired session");
             }
             m_sessions[sessionId] = DateTime.UtcNow;
             return sessionId;
@@ -790,9 +824,10 @@ namespace DranenorService
 
         /// <summary>
         /// The checks every PTZ call makes, in order: a live session, a known camera, a PTZ
-        /// camera, and no lock held by another live session. Returns the camera's PTZ state.
+        /// camera, and, for a call that controls the camera rather than asks about it, no lock
+        /// held by another live session. Returns the camera's PTZ state.
         /// </summary>
-        private PtzState Ptz(CameraID camera)
+        private PtzState Ptz(CameraID camera, bool control = true)
         {
             string session = Session();
             DranenorCamera known = Find(camera);
@@ -805,7 +840,7 @@ namespace DranenorService
             {
                 state.LockHolder = null;
             }
-            if (state.LockHolder != null && state.LockHolder != session)
+            if (control && state.LockHolder != null && state.LockHolder != session)
             {
                 throw Fault(ZalreNixFaultType.PTZIsLocked, "PTZ of camera " + known.ResourceID + " is locked by another session");
             }
