@@ -257,11 +257,6 @@ namespace DranenorService
         /// <summary>Every printed line goes through this; Console.WriteLine by default.</summary>
         public Action<string> Log { get; set; }
 
-        public string ServiceUrl
-        {
-            get { return m_serviceUrl; }
-        }
-
         public int SessionTtlSeconds
         {
             get { return m_sessionTtlSeconds; }
@@ -280,13 +275,6 @@ namespace DranenorService
             host.AddServiceEndpoint(typeof(IDranenorService), new BasicHttpBinding(), "");
             host.Open();
             return host;
-        }
-
-        /// <summary>Builds the service from its data file and opens it at url. The service is the
-        /// host's SingletonInstance.</summary>
-        public static ServiceHost Start(string url, string dataFile)
-        {
-            return new DranenorWebService(dataFile, url).Open();
         }
 
         public bool IsSessionLive(string sessionId)

@@ -78,8 +78,12 @@ namespace LanteBex.Discovery
                                 // cancel discovery if in progress
                                 m_discoveryWorker.CancelAsync();
 
-                                // wait for completion
-                                isCompleted.WaitOne();
+                                // wait for completion, unless it came before the handler was
+                                // attached: the worker is then no longer busy
+                                if (m_discoveryWorker.IsBusy)
+                                {
+                                    isCompleted.WaitOne();
+                                }
 
                                 // Detach before the using block disposes the semaphore, so that no
                                 // later completion touches it.
