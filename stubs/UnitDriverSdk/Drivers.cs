@@ -102,36 +102,26 @@ namespace UnitDriverBase
 
         public virtual IEnumerator<ITask> GetCapabilities(Guid unitGuid, ResponseMsg responseMsg)
         {
-            AbstractUnit unit;
-            if (m_unitMap.TryGetValue(unitGuid, out unit))
-            {
-                yield return new IterativeTask<ResponseMsg>(responseMsg, unit.GetCapabilities);
-            }
-            else
-            {
-                responseMsg.SetErrorEntityNotFound(unitGuid);
-            }
+            return OnUnit(unitGuid, responseMsg, unit => new IterativeTask<ResponseMsg>(responseMsg, unit.GetCapabilities));
         }
 
         public IEnumerator<ITask> SendCommand(Guid unitGuid, Command command, ResponseMsg responseMsg)
         {
-            AbstractUnit unit;
-            if (m_unitMap.TryGetValue(unitGuid, out unit))
-            {
-                yield return new IterativeTask<ResponseMsg, Command>(responseMsg, command, unit.SendCommand);
-            }
-            else
-            {
-                responseMsg.SetErrorEntityNotFound(unitGuid);
-            }
+            return OnUnit(unitGuid, responseMsg, unit => new IterativeTask<ResponseMsg, Command>(responseMsg, command, unit.SendCommand));
         }
 
         public IEnumerator<ITask> SetConfig(Guid unitGuid, SetConfigParams setConfigParams, ResponseMsg responseMsg)
         {
+            return OnUnit(unitGuid, responseMsg, unit => new IterativeTask<ResponseMsg, SetConfigParams>(responseMsg, setConfigParams, unit.DoSetConfig));
+        }
+
+        /// <summary>Runs the unit's task, or answers that the unit is not found.</summary>
+        private IEnumerator<ITask> OnUnit(Guid unitGuid, ResponseMsg responseMsg, Func<AbstractUnit, ITask> task)
+        {
             AbstractUnit unit;
             if (m_unitMap.TryGetValue(unitGuid, out unit))
             {
-                yield return new IterativeTask<ResponseMsg, SetConfigParams>(responseMsg, setConfigParams, unit.DoSetConfig);
+                yield return task(unit);
             }
             else
             {
