@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using LanteBex;
 using LanteBex.Discovery;
 using UnitDriverBase;
@@ -15,7 +14,6 @@ namespace LanteBexHost
     public static class Program
     {
         private static readonly object s_output = new object();
-        private static readonly AutoResetEvent s_discoveryTerminated = new AutoResetEvent(false);
         private static readonly HashSet<Guid> s_connected = new HashSet<Guid>();
 
         public static void Main()
@@ -27,13 +25,7 @@ namespace LanteBexHost
             driver.UnitEvent += (unitGuid, unitEvent) =>
                 Print("event {0} unit {1} entity {2}{3}", unitEvent.EventType, unitGuid.ToString("B"), unitEvent.EntityGuid.ToString("B"), Format(unitEvent.Params));
             discovery.DiscoveryEvent += (unitGuid, discoveryEvent) =>
-            {
                 Print("event {0} unit {1}{2}", discoveryEvent.DiscoveryEventType, unitGuid.ToString("B"), Format(discoveryEvent.Params));
-                if (discoveryEvent.DiscoveryEventType == DiscoveryEventType.DISCOVER_TERMINATED)
-                {
-                    s_discoveryTerminated.Set();
-                }
-            };
 
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -82,9 +74,7 @@ namespace LanteBexHost
                     start.Params.Add(new ParamValuePair(ParameterType.PROP_DRANENOR_URI, words[1]));
                     start.Params.Add(new ParamValuePair(ParameterType.PROP_USERNAME, words[2]));
                     start.Params.Add(new ParamValuePair(ParameterType.PROP_PASSWORD, words[3]));
-                    s_discoveryTerminated.Reset();
                     Print(discovery.SendDiscoveryCommand(Guid.Empty, start));
-                    s_discoveryTerminated.WaitOne();
                     break;
                 case "stop-discovery":
                     Print(discovery.SendDiscoveryCommand(Guid.Empty, new DiscoveryCommand { DiscoveryCommandType = DiscoveryCommandType.STOP_DISCOVERY }));
@@ -115,8 +105,21 @@ namespace LanteBexHost
                     Print(driver.SendCommand(new Guid(words[1]), new Command { CommandType = CommandType.Ping }));
                     break;
                 case "uri":
-                    Guid entityGuid = words.Length > 2 ? new Guid(words[2])
-                        : ((OnGetCapabilitiesParams)driver.GetCapabilities(new Guid(words[1])).ResponseParams).UnitCaps.GetSubEntityCaps(EntityType.Video, 1).Guid;
+                    Guid entityGuid;
+                    if (words.Length > 2)
+                    {
+                        entityGuid = new Guid(words[2]);
+                    }
+                    else
+                    {
+                        ResponseMsg unitCapsAnswer = driver.GetCapabilities(new Guid(words[1]));
+                        if (!unitCapsAnswer.IsOk())
+                        {
+                            Print(unitCapsAnswer);
+                            break;
+                        }
+                        entityGuid = ((OnGetCapabilitiesParams)unitCapsAnswer.ResponseParams).UnitCaps.GetSubEntityCaps(EntityType.Video, 1).Guid;
+                    }
                     Print(driver.SendCommand(new Guid(words[1]), new Command { CommandType = CommandType.GetStreamUri, EntityGuid = entityGuid }));
                     break;
                 case "ptz":
