@@ -133,7 +133,7 @@ namespace LanteBex
             try
             {
                 // The timer is stopped during the call so ticks cannot overlap. If KeepAlive
-                // throws, Start is skipped and no further keep-alives are sent.
+                // throws, the catch starts it again while the session is held.
                 m_keepAliveTimer.Stop();
                 int newInterval = KeepAlive();
                 if (newInterval > 0)
@@ -144,7 +144,11 @@ namespace LanteBex
             }
             catch (Exception)
             {
-                // there wasn't anyone home.
+                // there wasn't anyone home: try again at the next tick
+                if (m_svc != null)
+                {
+                    m_keepAliveTimer.Start();
+                }
             }
         }
 

@@ -151,14 +151,16 @@ namespace LanteBex
             yield return m_client.GetStreamUri(responseMsg, Camera.ResourceID, delegate(string targetUri)
             {
                 // The URI arrives only through this callback. If it is never invoked, Value stays
-                // unset but is still added below.
+                // unset and the response is left as the call left it.
                 geturiresponse.Value = targetUri;
             });
 
-            // We'll assume if we get here, everything went well
-            
-            response.Params.Add(geturiresponse);
-            response.StatusCode = StatusCode.Ok;
+            // Only a URI that came back is handed on
+            if (geturiresponse.Value != null)
+            {
+                response.Params.Add(geturiresponse);
+                response.StatusCode = StatusCode.Ok;
+            }
         }
 
         /// <summary>

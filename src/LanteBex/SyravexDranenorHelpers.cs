@@ -31,8 +31,11 @@ namespace LanteBex
             // The uint is truncated to 16 bits, e.g. 18 becomes 0x0012.
             short guidPart3 = (short)guidDisambiguator;
 
-            MD5 md = MD5.Create();
-            byte[] md5 = md.ComputeHash(siteGuidBytes);
+            byte[] md5;
+            using (MD5 md = MD5.Create())
+            {
+                md5 = md.ComputeHash(siteGuidBytes);
+            }
 
             // ResourceID must parse as a long. Overflow wraps in the default unchecked context.
             // Resources 5 and 6 on one site give values one apart.

@@ -34,11 +34,9 @@ namespace LanteBex
                     callback(false);
                 }
 
-                // Unknown is never stored, so the field keeps the last known signal state.
-                if (current != ZalreNix.CameraStatusVideoSignalStates.Unknown)
-                {
-                    m_videoSignalState = current;
-                }
+                // Unknown is stored too, so a signal that comes back counts as appearing again and
+                // a repeated Unknown reports no second loss.
+                m_videoSignalState = current;
             }
         }
     }

@@ -2481,10 +2481,16 @@ namespace ZalreNix
 			EventHandler<AsyncCompletedEventArgs> localCallbackForPort = delegate(object sender, AsyncCompletedEventArgs args)
 			{
 				// Runs before the port is posted, so the task ends only after the delegate
-				// returns.
-				callCompletedDelegate(this, args);
-				// The receiver returned below removes this handler when it runs, once.
-				donePort.Post(null);
+				// returns, or throws.
+				try
+				{
+					callCompletedDelegate(this, args);
+				}
+				finally
+				{
+					// The receiver returned below removes this handler when it runs, once.
+					donePort.Post(null);
+				}
 			};
 			// Subscribed before the call starts.
 			this.LogoutCompleted += localCallbackForPort;

@@ -168,17 +168,20 @@ namespace ZalreNix
                     // Read from the responsestream via byte array buffer
                     if (responseStream.CanRead)
                     {
-                        // Both the builder and the buffer are sized from the stream's Length.
+                        // A network stream has no Length, so the buffer has a fixed size.
                         // Reading repeats until Read returns 0, so a body that arrives in several
                         // chunks is still read in full.
-                        StringBuilder sbResult = new StringBuilder("", (int)responseStream.Length);
-                        byte[] buffer = new byte[responseStream.Length];
+                        StringBuilder sbResult = new StringBuilder();
+                        byte[] buffer = new byte[4096];
+                        char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
+                        Decoder decoder = Encoding.UTF8.GetDecoder();
                         int bytesRead = Int32.MaxValue;
                         while (bytesRead != 0)
                         {
                             bytesRead = responseStream.Read(buffer, 0, buffer.Length);
-                            // Each chunk is decoded as UTF-8 on its own.
-                            sbResult.Append(Encoding.UTF8.GetString(buffer, 0, bytesRead));
+                            // One decoder for all chunks keeps a character split between two
+                            // chunks whole.
+                            sbResult.Append(chars, 0, decoder.GetChars(buffer, 0, bytesRead, chars, 0));
                         }
 
                         soapFault = SoapFault.ParseXml(sbResult.ToString());

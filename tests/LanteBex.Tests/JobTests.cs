@@ -92,7 +92,9 @@ namespace LanteBex.Tests
             Assert.Equal(StatusCode.ConfigurationError, driver.Connect(TestService.UnitGuid(m_dranenor.FixedCamera), otherSystem).ResponseParams.StatusCode);
             Assert.Equal(StatusCode.NotFound, driver.Connect(Guid.NewGuid(), new ConnectParams { ServiceUri = m_dranenor.Url, UserName = "admin", Password = "secret" }).ResponseParams.StatusCode);
             Assert.Equal(StatusCode.Fail, m_dranenor.Connect(driver, m_dranenor.OfflineCamera).ResponseParams.StatusCode);
-            Assert.Equal(StatusCode.Unauthorized, m_dranenor.Connect(new LanteBexComAdapter(), m_dranenor.PtzCamera, "wrong").ResponseParams.StatusCode);
+            ResponseParams wrongPassword = m_dranenor.Connect(new LanteBexComAdapter(), m_dranenor.PtzCamera, "wrong").ResponseParams;
+            Assert.Equal(StatusCode.Unauthorized, wrongPassword.StatusCode);
+            Assert.Equal("Invalid username or password", wrongPassword.StatusDetails);
 
             driver.Disconnect(ptzUnit);
         }
@@ -129,6 +131,13 @@ namespace LanteBex.Tests
             Assert.Equal("present", signal.Params.GetPairOfType(ParameterType.State).Value);
             Assert.Equal(StatusCode.Ok, driver.SendCommand(unit, new Command { CommandType = CommandType.Ping }).ResponseParams.StatusCode);
 
+            m_dranenor.PtzCamera.VideoSignalState = ZalreNix.CameraStatusVideoSignalStates.Unknown;
+            driver.SendCommand(unit, new Command { CommandType = CommandType.Ping });
+            driver.SendCommand(unit, new Command { CommandType = CommandType.Ping });
+            m_dranenor.PtzCamera.VideoSignalState = ZalreNix.CameraStatusVideoSignalStates.ColorVideoSignal;
+            driver.SendCommand(unit, new Command { CommandType = CommandType.Ping });
+            Assert.Equal(new[] { "present", "lost", "present" }, events.Select(e => e.Params.GetPairOfType(ParameterType.State).Value));
+
             driver.Disconnect(unit);
         }
 
@@ -143,6 +152,14 @@ namespace LanteBex.Tests
 
             Assert.Equal(StatusCode.Ok, uri.ResponseParams.StatusCode);
             Assert.Equal("rtsp://127.0.0.1:554/" + m_dranenor.PtzCamera.ResourceID, ((OnCommand)uri.ResponseParams).Params.GetPairOfType(ParameterType.Uri).Value);
+
+            // A camera the service no longer knows: its fault stays, with no URI
+            string resourceId = m_dranenor.PtzCamera.ResourceID;
+            m_dranenor.PtzCamera.ResourceID = "999";
+            uri = driver.SendCommand(unit, new Command { CommandType = CommandType.GetStreamUri, EntityGuid = caps.GetSubEntityCaps(EntityType.Video, 1).Guid });
+            m_dranenor.PtzCamera.ResourceID = resourceId;
+            Assert.Equal(StatusCode.Fault, uri.ResponseParams.StatusCode);
+            Assert.Empty(((OnCommand)uri.ResponseParams).Params);
             driver.Disconnect(unit);
         }
 
@@ -225,6 +242,11 @@ namespace LanteBex.Tests
             ObservedSyncClient syncClient = new ObservedSyncClient { DranenorServiceUri = m_dranenor.Url, DranenorServiceBinding = new System.ServiceModel.BasicHttpBinding() };
             syncClient.ConnectAndLogonService("admin", "secret");
             Assert.Equal(interval, syncClient.KeepAliveInterval);
+
+            // A keep-alive that finds nobody leaves the timer running for the next one
+            syncClient.DranenorServiceUri = "http://127.0.0.1:" + TestService.FreePort() + "/ZalreNix/";
+            syncClient.Tick();
+            Assert.True(syncClient.KeepAliveRunning);
             syncClient.Logout();
         }
 
@@ -247,6 +269,16 @@ namespace LanteBex.Tests
         public double KeepAliveInterval
         {
             get { return m_keepAliveTimer.Interval; }
+        }
+
+        public bool KeepAliveRunning
+        {
+            get { return m_keepAliveTimer.Enabled; }
+        }
+
+        public void Tick()
+        {
+            keepAliveTimer_Elapsed(null, null);
         }
 
         public int Interval(int ttl)

@@ -27,10 +27,14 @@ namespace LanteBex.Tests
         }
 
         [Fact]
-        public void HttpReplyOfAWebExceptionGivesAuthenticationOrNotFound()
+        public void HttpReplyOfAWebExceptionGivesAuthenticationNotFoundOrTheSoapFaultOfItsBody()
         {
             Assert.Equal(StatusCode.Authentication, Handle(WebExceptionFromReply(HttpStatusCode.Unauthorized)).StatusCode);
             Assert.Equal(StatusCode.NotFound, Handle(WebExceptionFromReply(HttpStatusCode.NotFound)).StatusCode);
+
+            ResponseParams serverError = Handle(WebExceptionFromReply(HttpStatusCode.InternalServerError, SoapFaultTests.Fault));
+            Assert.Equal(StatusCode.Fault, serverError.StatusCode);
+            Assert.StartsWith("Unit is busy", serverError.StatusDetails);
         }
 
         [Fact]
@@ -41,8 +45,8 @@ namespace LanteBex.Tests
             Assert.Equal("outer", result.StatusDetails);
         }
 
-        /// <summary>A real HTTP reply with the given status, from a listener on this machine.</summary>
-        private static WebException WebExceptionFromReply(HttpStatusCode status)
+        /// <summary>A real HTTP reply with the given status and body, from a listener on this machine.</summary>
+        private static WebException WebExceptionFromReply(HttpStatusCode status, string body = null)
         {
             string url = "http://127.0.0.1:" + TestService.FreePort() + "/";
             using (HttpListener listener = new HttpListener())
@@ -53,6 +57,11 @@ namespace LanteBex.Tests
                 {
                     HttpListenerContext context = listener.GetContext();
                     context.Response.StatusCode = (int)status;
+                    if (body != null)
+                    {
+                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(body);
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    }
                     context.Response.Close();
                 });
                 WebException exception = Assert.Throws<WebException>(() => WebRequest.Create(url).GetResponse());
@@ -64,7 +73,7 @@ namespace LanteBex.Tests
 
     public class SoapFaultTests
     {
-        private const string Fault =
+        internal const string Fault =
             "<s:Envelope xmlns:s=\"http://www.w3.org/2003/05/soap-envelope\"><s:Body><s:Fault>" +
             "<s:Code><s:Value>s:Sender</s:Value><s:Subcode><s:Value>a:Busy</s:Value>" +
             "<s:Subcode><s:Value>a:UnitBusy</s:Value></s:Subcode></s:Subcode></s:Code>" +

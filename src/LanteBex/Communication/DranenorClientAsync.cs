@@ -99,10 +99,10 @@ namespace LanteBex.Communication
                         // Remember credentials
                         m_username = connectParams.UserName;
                         m_password = connectParams.Password;
-                    }
 
-                    // Perform a keepalive on the session - this will start the keep alive timer on success
-                    yield return this.KeepAliveCcr(responseMsg);
+                        // Perform a keepalive on the session - this will start the keep alive timer on success
+                        yield return this.KeepAliveCcr(responseMsg);
+                    }
                 }
                 else
                 {
@@ -214,9 +214,8 @@ namespace LanteBex.Communication
                     delegate(object sender, GetCameraStatusCompletedEventArgs args)
                     {
                         CameraStatus[] cs = args.Result;
-                        // Only the first entry is used. A null or empty result throws inside the
-                        // callback.
-                        returnCallback(cs[0]);
+                        // Only the first entry is used. A null or empty result gives a null status.
+                        returnCallback(cs != null && cs.Length > 0 ? cs[0] : null);
                     });
             }
         }
@@ -231,9 +230,9 @@ namespace LanteBex.Communication
                     delegate(object sender, GetCameraStatusCompletedEventArgs args)
                     {
                         CameraStatus[] cs = args.Result;
-                        // A null array or a null first entry is reported as offline instead of
-                        // throwing. An empty array still throws at cs[0].
-                        returnIsCameraOnline(cs != null && cs[0] != null && cs[0].IsOnline);
+                        // A null or empty array or a null first entry is reported as offline instead
+                        // of throwing.
+                        returnIsCameraOnline(cs != null && cs.Length > 0 && cs[0] != null && cs[0].IsOnline);
                     });
             }
         }

@@ -42,7 +42,7 @@ namespace LanteBex.Communication
                         m_loginInfo = m_svc.Login(encrypted_username, encrypted_password);
 
                         // Invoked directly so the first keep-alive happens at once, inside the
-                        // lock, and a failure in it undoes the login through the catch below.
+                        // lock. A failure in it is caught there, and the timer tries again.
                         keepAliveTimer_Elapsed(null, null);
 
                     }
@@ -65,13 +65,13 @@ namespace LanteBex.Communication
         }
 
         /// <summary>
-        /// Only the first status is used; an empty array would throw here rather than return null.
+        /// Only the first status is used; a null or empty array gives null.
         /// </summary>
         private CameraStatus GetCameraStatus(CameraBasicInfo camera)
         {
             CameraStatus[] statuses = null;
             CallInNewClient((svc) => { statuses = svc.GetCameraStatus(camera); });
-            if (statuses == null) return null;
+            if (statuses == null || statuses.Length == 0) return null;
             return statuses[0];
         }
 
