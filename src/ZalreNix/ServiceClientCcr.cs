@@ -51,7 +51,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Get the current absolute Pan/Tilt position of the PTZ device.
 		/// </summary>
-		public ITask PtzGetAbsolutePositionCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetAbsolutePositionCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetAbsolutePositionCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetAbsolutePositionCompletedEventArgs> callCompletedDelegate)
 		{
 			// Signalled exactly once, after the reply has been handled. The returned receiver
 			// waits on this port, so the task ends only when the reply has been fully processed.
@@ -112,13 +112,13 @@ namespace ZalreNix
 					// client, and do it synchronously inside the scope. WCF captures the outgoing
 					// headers when the call starts; a call started later, or on another client,
 					// goes without the session header and its reply never reaches this handler.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
 				// Same delegate, with no session header attached.
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -129,7 +129,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Set new Absolute Pan/Tilt position of the PTZ device.
 		/// </summary>
-		public ITask PtzSetAbsolutePositionCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzSetAbsolutePositionCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern as PtzGetAbsolutePositionCcr. The reply carries no result, so the
 			// delegate receives plain AsyncCompletedEventArgs.
@@ -170,12 +170,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzSetAbsolutePositionAsync itself, on this client,
 					// before the scope closes.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -188,7 +188,7 @@ namespace ZalreNix
 		/// This methods terminates any PTZ module running on the PTZ unit, because they are all driven by one central algorithm controlled by the PTZ unit. 
 		/// The current PTZ position stays unchanged until other PTZ functions are called. 
 		/// </summary>
-		public ITask PtzRebootCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzRebootCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern as the other void calls. The task ends when the service acknowledges
 			// the reboot request, not when the unit comes back.
@@ -225,12 +225,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzRebootAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -241,7 +241,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Query live media access URI and other related information.
 		/// </summary>
-		public ITask LiveMediaQueryCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<LiveMediaQueryCompletedEventArgs> callCompletedDelegate)
+		public ITask LiveMediaQueryCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<LiveMediaQueryCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The reply carries the live media information in
 			// LiveMediaQueryCompletedEventArgs, which is handed on only when there is no error.
@@ -279,12 +279,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start LiveMediaQueryAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -405,7 +405,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Retrieves the time zone name and utc offset from the NVC.
 		/// </summary>
-		public ITask GetTimeZoneInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<GetTimeZoneInfoCompletedEventArgs> callCompletedDelegate)
+		public ITask GetTimeZoneInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<GetTimeZoneInfoCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same delegate-driven pattern. The delegate must start GetTimeZoneInfoAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -442,12 +442,12 @@ namespace ZalreNix
 
 					// The delegate must start GetTimeZoneInfoAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -496,7 +496,7 @@ namespace ZalreNix
 		///					 #x00010105		; Set value. Aux_val = speed for absolute or/and relative pan/tilt
 		///            
 		/// </summary>
-		public ITask PtzControlCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzControlCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// The wrapper passes no values; the pan, tilt, zoom and auxiliary codes described
 			// above are set by the caller's delegate when it starts PtzControlAsync.
@@ -534,12 +534,12 @@ namespace ZalreNix
 
 					// The delegate supplies the control arguments and must start PtzControlAsync
 					// inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -550,7 +550,7 @@ namespace ZalreNix
 		/// <summary>
 		/// This method allows to control the PTZ unit. To enable NSC to implement PTZ functions for PTZ units that are not directly supported, PSM allows to replace the default PTZ driver including all native NVC-side PTZ methods . 
 		/// </summary>
-		public ITask PtzGenericControlCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGenericControlCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern as PtzControlCcr, for PtzGenericControlAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -587,12 +587,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGenericControlAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -603,7 +603,7 @@ namespace ZalreNix
 		/// <summary>
 		/// This method stops all PTZ activities, and release the lock if it's occupied by you. 
 		/// </summary>
-		public ITask PtzAllStopCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzAllStopCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The session header matters here: any lock release is tied to the
 			// session that sends the call.
@@ -640,12 +640,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzAllStopAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -656,7 +656,7 @@ namespace ZalreNix
 		/// <summary>
 		/// exclusive control.  less 30 sec auto release.
 		/// </summary>
-		public ITask PtzLockCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzLockCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The lock belongs to the session id in the header, so a call without a
 			// session gets no lock tied to it.
@@ -693,12 +693,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzLockAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -709,7 +709,7 @@ namespace ZalreNix
 		/// <summary>
 		/// unlock
 		/// </summary>
-		public ITask PtzUnlockCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzUnlockCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. Send it with the same session id as PtzLockCcr so the unlock applies
 			// to that lock.
@@ -746,12 +746,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzUnlockAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -762,7 +762,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Check if controlSession is locked by other session.
 		/// </summary>
-		public ITask PtzIsLockedCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzIsLockedCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzIsLockedCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzIsLockedCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The lock state is reported relative to the session in the header.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -798,12 +798,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzIsLockedAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -814,7 +814,7 @@ namespace ZalreNix
 		/// <summary>
 		/// focus.
 		/// </summary>
-		public ITask PtzFocusCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzFocusCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The focus direction is chosen by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -850,12 +850,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzFocusAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -866,7 +866,7 @@ namespace ZalreNix
 		/// <summary>
 		/// iris.
 		/// </summary>
-		public ITask PtzIrisCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzIrisCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The iris direction is chosen by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -902,12 +902,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzIrisAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -918,7 +918,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Replace default PD/RS software with a customized software.
 		/// </summary>
-		public ITask PtzSetFeatureModeCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzSetFeatureModeCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzSetFeatureModeAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -955,12 +955,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzSetFeatureModeAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -971,7 +971,7 @@ namespace ZalreNix
 		/// <summary>
 		/// If the 'button' emulation is used, the menu key will toggle the internal PTZ menu state.
 		/// </summary>
-		public ITask PtzMenuCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzMenuCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzMenuAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1007,12 +1007,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzMenuAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1023,7 +1023,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Retrieves all information about the PTZ unit capabilities and its states.
 		/// </summary>
-		public ITask PtzGetCapabilitiesCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetCapabilitiesCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetCapabilitiesCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetCapabilitiesCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The capability data is handed on only for a reply without an error.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1060,12 +1060,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGetCapabilitiesAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1076,7 +1076,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Check if a PTZ capability is supported.
 		/// </summary>
-		public ITask IsPtzCapabilitySupportedCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<IsPtzCapabilitySupportedCompletedEventArgs> callCompletedDelegate)
+		public ITask IsPtzCapabilitySupportedCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<IsPtzCapabilitySupportedCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The capability to check is chosen by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1113,12 +1113,12 @@ namespace ZalreNix
 
 					// The delegate must start IsPtzCapabilitySupportedAsync on this client inside
 					// the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1129,7 +1129,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Get preset information.   name(http encode), date/time
 		/// </summary>
-		public ITask PtzGetPresetInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetPresetInfoCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetPresetInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetPresetInfoCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. Decoding the preset name is left to the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1166,12 +1166,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGetPresetInfoAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1182,7 +1182,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Create a new preset position from current position. Position information and optional name and time are then saved in the Preset Database.
 		/// </summary>
-		public ITask PtzCreateAndSavePresetInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzCreateAndSavePresetInfoCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzCreateAndSavePresetInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzCreateAndSavePresetInfoCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The reply carries a result, handed on through
 			// PtzCreateAndSavePresetInfoCompletedEventArgs.
@@ -1220,12 +1220,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzCreateAndSavePresetInfoAsync on this client
 					// inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1236,7 +1236,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Update preset information.
 		/// </summary>
-		public ITask PtzUpdatePresetInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzUpdatePresetInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzUpdatePresetInfoAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1273,12 +1273,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzUpdatePresetInfoAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1289,7 +1289,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Delete a preset position.
 		/// </summary>
-		public ITask PtzDeletePresetCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzDeletePresetCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzDeletePresetAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1326,12 +1326,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzDeletePresetAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1342,7 +1342,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Retrieves the number of how many presets are stored on the unit that can be accessed by the NVC. 
 		/// </summary>
-		public ITask PtzGetNumberOfSupportedPresetCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetNumberOfSupportedPresetCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetNumberOfSupportedPresetCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetNumberOfSupportedPresetCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The preset count is read from args by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1379,12 +1379,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGetNumberOfSupportedPresetAsync on this client
 					// inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1395,7 +1395,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Activate an existing PTZ position preset.
 		/// </summary>
-		public ITask PtzGotoPresetCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGotoPresetCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The task ends on the service's acknowledgement, not when the camera
 			// reaches the preset.
@@ -1432,12 +1432,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzGotoPresetAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1448,7 +1448,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Get pattern information.  If a pattern does not exist, the data fields shall be empty. 
 		/// </summary>
-		public ITask PtzGetPatternInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetPatternInfoCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetPatternInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetPatternInfoCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. A missing pattern comes back as a successful reply with empty fields,
 			// not as a fault, so the delegate must check for empty data.
@@ -1486,12 +1486,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGetPatternInfoAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1502,7 +1502,7 @@ namespace ZalreNix
 		/// <summary>
 		/// If no parameter is specified, create empty pattern with specified name from current position. Otherwise, create and save pattern information. . 
 		/// </summary>
-		public ITask PtzCreateAndSavePatternInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzCreateAndSavePatternInfoCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzCreateAndSavePatternInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzCreateAndSavePatternInfoCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, with a result in PtzCreateAndSavePatternInfoCompletedEventArgs.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1539,12 +1539,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzCreateAndSavePatternInfoAsync on this client
 					// inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1555,7 +1555,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Update pattern Information. 
 		/// </summary>
-		public ITask PtzUpdatePatternInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzUpdatePatternInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzUpdatePatternInfoAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1592,12 +1592,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzUpdatePatternInfoAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1608,7 +1608,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Deletes a pattern
 		/// </summary>
-		public ITask PtzDeletePatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzDeletePatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzDeletePatternAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1645,12 +1645,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzDeletePatternAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1661,7 +1661,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Retrieves the number of how many patterns are supported/stored on the unit that can be accessed by the NVC.
 		/// </summary>
-		public ITask PtzGetNumberOfSupportedPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetNumberOfSupportedPatternCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetNumberOfSupportedPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetNumberOfSupportedPatternCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The pattern count is read from args by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1698,12 +1698,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGetNumberOfSupportedPatternAsync on this client
 					// inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1716,7 +1716,7 @@ namespace ZalreNix
 		/// All subsequent native PTZ commands will be executed as well as stored to the buffer associated with the unit. 
 		/// Recording ends with PTZ_StopRecording(). 
 		/// </summary>
-		public ITask PtzStartRecordingPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzStartRecordingPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. Recording stays active after this task ends, until
 			// PtzStopRecordingPatternCcr is called.
@@ -1754,12 +1754,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzStartRecordingPatternAsync on this client inside
 					// the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1771,7 +1771,7 @@ namespace ZalreNix
 		/// This method deactivates a pattern recording process. 
 		/// All subsequently executed PTZ commands are not recorded. 
 		/// </summary>
-		public ITask PtzStopRecordingPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzStopRecordingPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, ending a recording started by PtzStartRecordingPatternCcr.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1808,12 +1808,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzStopRecordingPatternAsync on this client inside
 					// the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1824,7 +1824,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Activates a pattern (preset tour). Currently PTZ pan, tilt and zoom movements will be superceded by pattern commands.
 		/// </summary>
-		public ITask PtzRunPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzRunPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The pattern keeps running after this task ends, until
 			// PtzStopPatternCcr is called.
@@ -1861,12 +1861,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzRunPatternAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1877,7 +1877,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Stops a currently executed pattern. Preceding native and generic PTZ movements will be enabled again.
 		/// </summary>
-		public ITask PtzStopPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzStopPatternCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzStopPatternAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1913,12 +1913,12 @@ namespace ZalreNix
 					OperationContext.Current.OutgoingMessageHeaders.Add(sessionHeader);
 
 					// The delegate must start PtzStopPatternAsync on this client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1929,7 +1929,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Retrieves the number of how many auxiliaries are supported by the PTZ unit. 
 		/// </summary>
-		public ITask PtzGetNumberOfSupportedAuxiliariesCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<PtzGetNumberOfSupportedAuxiliariesCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzGetNumberOfSupportedAuxiliariesCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<PtzGetNumberOfSupportedAuxiliariesCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The auxiliary count is read from args by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -1966,12 +1966,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzGetNumberOfSupportedAuxiliariesAsync on this
 					// client inside the scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -1982,7 +1982,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Set an auxiliary to a specific state.
 		/// </summary>
-		public ITask PtzSetAuxiliaryCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzSetAuxiliaryCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The auxiliary index and state are supplied by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -2019,12 +2019,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzSetAuxiliaryAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -2035,7 +2035,7 @@ namespace ZalreNix
 		/// <summary>
 		/// Clear an auxiliary to its default state.
 		/// </summary>
-		public ITask PtzClearAuxiliaryCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzClearAuxiliaryCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzClearAuxiliaryAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -2072,12 +2072,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzClearAuxiliaryAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -2088,7 +2088,7 @@ namespace ZalreNix
 		/// <summary>
 		/// moves the pan/tilt axle to its physical home position. 
 		/// </summary>
-		public ITask PtzMoveToHomePositionCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzMoveToHomePositionCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzMoveToHomePositionAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -2125,12 +2125,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzMoveToHomePositionAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -2141,7 +2141,7 @@ namespace ZalreNix
 		/// <summary>
 		/// flips the image on the pan/tilt device by the pan axis 180 degrees to obtain an upside down image orientation. 
 		/// </summary>
-		public ITask PtzFlip180DegreesCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
+		public ITask PtzFlip180DegreesCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<AsyncCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern, for PtzFlip180DegreesAsync.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -2178,12 +2178,12 @@ namespace ZalreNix
 
 					// The delegate must start PtzFlip180DegreesAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -2299,7 +2299,7 @@ namespace ZalreNix
 		/// <summary>
 		/// The client calls the login method to obtain the current logged in user.
 		/// </summary>
-		public ITask LoginCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<LoginCompletedEventArgs> callCompletedDelegate)
+		public ITask LoginCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<LoginCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same delegate-driven pattern. The first login normally has no SessionID yet, so it
 			// takes the path without the header. Any new session id must be taken from args by the
@@ -2339,13 +2339,13 @@ namespace ZalreNix
 
 					// Reached only when an earlier session id is present; that id goes along in
 					// the header.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
 				// Usual path for a first login.
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -2359,7 +2359,7 @@ namespace ZalreNix
 		/// Extra call is necessary to get the schedule (21 days), name, etc.
 		/// Same call for get numbers, getbasicinfo.
 		/// </summary>
-		public ITask GetCameraBasicInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<GetCameraBasicInfoCompletedEventArgs> callCompletedDelegate)
+		public ITask GetCameraBasicInfoCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<GetCameraBasicInfoCompletedEventArgs> callCompletedDelegate)
 		{
 			// Same pattern. The basic information is read from args by the caller's delegate.
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
@@ -2396,12 +2396,12 @@ namespace ZalreNix
 
 					// The delegate must start GetCameraBasicInfoAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
@@ -2414,7 +2414,7 @@ namespace ZalreNix
 		/// Same delegate-driven pattern, for GetCameraStatusAsync. The status is read from args by
 		/// the caller's delegate.
 		/// </summary>
-		public ITask GetCameraStatusCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callSetValueAsyncMethod, EventHandler<GetCameraStatusCompletedEventArgs> callCompletedDelegate)
+		public ITask GetCameraStatusCcr(ResponseMsg responseMsg, LoginInfo loginInfo, CallAsyncMethodHandler callAsyncMethod, EventHandler<GetCameraStatusCompletedEventArgs> callCompletedDelegate)
 		{
 			Port<EmptyValue> donePort = new Port<EmptyValue>();
 
@@ -2450,12 +2450,12 @@ namespace ZalreNix
 
 					// The delegate must start GetCameraStatusAsync on this client inside the
 					// scope.
-					callSetValueAsyncMethod(this);
+					callAsyncMethod(this);
 				}
 			}
 			else
 			{
-				callSetValueAsyncMethod(this);
+				callAsyncMethod(this);
 			}
 
 			// Here's the magic of CCR .NET task. Receive until arbiter is called by corresponding port.
