@@ -81,14 +81,14 @@ namespace LanteBex
 
         #region AbstractUnitDriver overrides
 
-        protected override AbstractUnit CreateUnit(ConnectParams connectParams, object optionnal)
+        protected override AbstractUnit CreateUnit(ConnectParams connectParams, object optional)
         {
-            return new SyravexDranenorUnit(connectParams, m_comAdapter, m_dispatcherQueue, m_dranenorClient, optionnal as CameraStatus, GetDriverProductCode());
+            return new SyravexDranenorUnit(connectParams, m_comAdapter, m_dispatcherQueue, m_dranenorClient, optional as CameraStatus, GetDriverProductCode());
         }
 
         public override IEnumerator<ITask> Connect(Guid unitGuid, ConnectParams connectParams, ResponseMsg responseMsg)
         {
-            ResponseParams responseParams = (ResponseParams)responseMsg.ResponseParams;
+            ResponseParams responseParams = responseMsg.ResponseParams;
             // Each step below runs only while the status is still Ok, so the first failure skips
             // the rest and falls through to the exception handling at the end.
             yield return new IterativeTask<ResponseMsg, ConnectParams>(responseMsg, connectParams, m_dranenorClient.InitClient);
@@ -186,8 +186,6 @@ namespace LanteBex
         /// <returns></returns>
         private IEnumerator<ITask> RefreshCameraInfo(ResponseMsg responseMsg, Guid unitGuid)
         {
-            DranenorClientAsync.GetGetCameraListDelegate getGetCameraList = null;
-
             // The lock stops concurrent connects from each downloading the whole list. The using
             // block releases it even if the fetch fails.
             using (CcrLock ccrLock = new CcrLock(m_lockingPortRefreshList))
@@ -206,7 +204,7 @@ namespace LanteBex
                     m_LastCameraInfoDictRefreshTime = DateTime.UtcNow;
 
                     yield return m_dranenorClient.GetCameraList(responseMsg,
-                        getGetCameraList = delegate(CameraBasicInfo[] camerasReturned)
+                        delegate(CameraBasicInfo[] camerasReturned)
                         {
                             // thread safe anyway..
                             foreach (CameraBasicInfo camera in camerasReturned)
@@ -259,16 +257,16 @@ namespace LanteBex
         /// <returns></returns>
         public override IEnumerator<ITask> GetCapabilities(Guid unitGuid, ResponseMsg responseMsg)
         {
-            OnGetCapabilitiesParams p = (OnGetCapabilitiesParams)responseMsg.ResponseParams;
+            OnGetCapabilitiesParams capabilitiesParams = (OnGetCapabilitiesParams)responseMsg.ResponseParams;
 
             AbstractUnit unit;
             // Units of another type are reported not found, the same as a missing guid.
             if (m_unitMap.TryGetValue(unitGuid, out unit) && unit != null && unit is SyravexDranenorUnit)
             {
-                SyravexDranenorUnit unit_ = unit as SyravexDranenorUnit;
+                SyravexDranenorUnit dranenorUnit = unit as SyravexDranenorUnit;
 
                 // The capability builder can be pre-configured using the xml config file
-                EntityCapsConfiguration config = unit_.CapsBuilder.Configuration;
+                EntityCapsConfiguration config = dranenorUnit.CapsBuilder.Configuration;
 
                 CameraBasicInfo information;
                 // Without cached info, no caps are built, yet Ok is still returned with UnitCaps
@@ -277,7 +275,7 @@ namespace LanteBex
                 {
                     // Units should have knoledge of their capabilities so they may specify the best method for retrieving them
 
-                    unit_.Camera = information; // backup for later use
+                    dranenorUnit.Camera = information; // backup for later use
 
                     // Now, let's update the capability builder based on our knoledge from the unit
                     if (!String.IsNullOrEmpty(information.Name))
@@ -303,19 +301,19 @@ namespace LanteBex
                     yield return new IterativeTask<Guid, ResponseMsg>(unitGuid, responseMsg, base.GetCapabilities);
 
                     //Update the unit with the new caps ( every call to Configuration.UpdateCap and CapsBuilder.Configuration.UpdateCap will update the caps )
-                    unit_.Caps = unit_.CapsBuilder.BuildEntityCaps(unit_.UnitGuid, false);
+                    dranenorUnit.Caps = dranenorUnit.CapsBuilder.BuildEntityCaps(dranenorUnit.UnitGuid, false);
 
                     // Set the output parameter, in our cov the unit caps : This could be quite large, almost never needed
-                    p.UnitCaps = unit_.Caps;
+                    capabilitiesParams.UnitCaps = dranenorUnit.Caps;
                 }
 
                 // Sucess!
-                p.StatusCode = StatusCode.Ok;
+                capabilitiesParams.StatusCode = StatusCode.Ok;
             }
             else
             {
                 // if we can't find it, just making the call synchronous and return the EntityCaps right away
-                p.UnitCaps = null;
+                capabilitiesParams.UnitCaps = null;
                 // Sets the error status after UnitCaps is nulled.
                 responseMsg.SetErrorEntityNotFound(unitGuid);
             }

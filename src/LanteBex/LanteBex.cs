@@ -145,20 +145,20 @@ namespace LanteBex
             }
 
             // ZalreNix currently limits us to one URI (RTSP)
-            ParamValuePairResponse geturiresponse = new ParamValuePairResponse();
-            geturiresponse.ParamEnum = ParameterType.Uri;
+            ParamValuePairResponse uriResponse = new ParamValuePairResponse();
+            uriResponse.ParamEnum = ParameterType.Uri;
 
             yield return m_client.GetStreamUri(responseMsg, Camera.ResourceID, delegate(string targetUri)
             {
                 // The URI arrives only through this callback. If it is never invoked, Value stays
                 // unset and the response is left as the call left it.
-                geturiresponse.Value = targetUri;
+                uriResponse.Value = targetUri;
             });
 
             // Only a URI that came back is handed on
-            if (geturiresponse.Value != null)
+            if (uriResponse.Value != null)
             {
-                response.Params.Add(geturiresponse);
+                response.Params.Add(uriResponse);
                 response.StatusCode = StatusCode.Ok;
             }
         }

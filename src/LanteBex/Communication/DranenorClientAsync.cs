@@ -76,10 +76,9 @@ namespace LanteBex.Communication
                         string pwd = Encrypt(connectParams.Password, pubKey.Modulus, pubKey.Exponent);
 
                         // Login with the encrypted credentials
-                        EventHandler<LoginCompletedEventArgs> ev = null; 
-                        // ev is assigned inline so the handler delegate can be named. The usr and
-                        // pwd captured here are the encrypted strings, not the plain text.
-                        yield return m_svc.LoginCcr(responseMsg, null, delegate(object sender) { m_svc.LoginAsync(usr, pwd); }, ev = delegate(object sender, LoginCompletedEventArgs args)
+                        // The usr and pwd captured here are the encrypted strings, not the plain
+                        // text.
+                        yield return m_svc.LoginCcr(responseMsg, null, delegate(object sender) { m_svc.LoginAsync(usr, pwd); }, delegate(object sender, LoginCompletedEventArgs args)
                         {
                             m_loginInfo = args.Result;
                         });
@@ -136,11 +135,9 @@ namespace LanteBex.Communication
 
             if (m_svc != null)
             {
-                EventHandler<AsyncCompletedEventArgs> ev = null;
-
                 // The channel is closed only inside the completion callback, so the logout request
                 // is sent before the channel is torn down.
-                yield return m_svc.LogoutCcr(responseMsg, m_loginInfo, ev = delegate(object sender, AsyncCompletedEventArgs args)
+                yield return m_svc.LogoutCcr(responseMsg, m_loginInfo, delegate(object sender, AsyncCompletedEventArgs args)
                 {
                     try
                     {
@@ -183,20 +180,18 @@ namespace LanteBex.Communication
             }
         }
 
-        public delegate void GetGetCameraListDelegate(CameraBasicInfo[] cameras);
+        public delegate void GetCameraListDelegate(CameraBasicInfo[] cameras);
         /// <summary>
         /// Each query builds a short-lived client and authenticates with the shared m_loginInfo.
-        /// The `m ??` pattern only ever assigns the handler once, since m starts out null.
         /// </summary>
-        public ITask GetCameraList(ResponseMsg responseMsg, GetGetCameraListDelegate returnCameraList)
+        public ITask GetCameraList(ResponseMsg responseMsg, GetCameraListDelegate returnCameraList)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
                 // The client is disposed when this method returns, but the returned task runs
                 // later. The request and callback therefore depend on the client still working
                 // after Dispose.
-                return client.GetCameraBasicInfoCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) {client.GetCameraBasicInfoAsync(null); }),
+                return client.GetCameraBasicInfoCcr(responseMsg, m_loginInfo, delegate(object sender) {client.GetCameraBasicInfoAsync(null); },
                     delegate(object sender, GetCameraBasicInfoCompletedEventArgs args)
                     {
                         returnCameraList(args.Result);
@@ -207,10 +202,9 @@ namespace LanteBex.Communication
         public delegate void GetCameraStatusCcrReturnDelegate(CameraStatus status);
         public ITask GetCameraStatusCcr(ResponseMsg responseMsg, CameraBasicInfo camera, GetCameraStatusCcrReturnDelegate returnCallback)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.GetCameraStatusCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) {client.GetCameraStatusAsync(camera); }),
+                return client.GetCameraStatusCcr(responseMsg, m_loginInfo, delegate(object sender) {client.GetCameraStatusAsync(camera); },
                     delegate(object sender, GetCameraStatusCompletedEventArgs args)
                     {
                         CameraStatus[] cs = args.Result;
@@ -223,10 +217,9 @@ namespace LanteBex.Communication
         public delegate void IsCameraOnlineReturnDelegate(bool isOnline);
         public ITask IsCameraOnlineCcr(ResponseMsg responseMsg, CameraBasicInfo camera, IsCameraOnlineReturnDelegate returnIsCameraOnline)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.GetCameraStatusCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.GetCameraStatusAsync(camera); }),
+                return client.GetCameraStatusCcr(responseMsg, m_loginInfo, delegate(object sender) { client.GetCameraStatusAsync(camera); },
                     delegate(object sender, GetCameraStatusCompletedEventArgs args)
                     {
                         CameraStatus[] cs = args.Result;
@@ -240,15 +233,14 @@ namespace LanteBex.Communication
         public delegate void GetStreamUriDelegate(string targetUri);
         public ITask GetStreamUri(ResponseMsg responseMsg, string camIDString, GetStreamUriDelegate returnTargetUri)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.LiveMediaQueryCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender)
+                return client.LiveMediaQueryCcr(responseMsg, m_loginInfo, delegate(object sender)
                 {
                     CameraID camID = new CameraID();
                     camID.ResourceID = camIDString;
                     client.LiveMediaQueryAsync(camID, MediaStreamQuality.Full, false);
-                }),
+                },
                     delegate(object sender, LiveMediaQueryCompletedEventArgs args)
                     {
                         string[] urls = args.Result;
@@ -272,10 +264,9 @@ namespace LanteBex.Communication
         public delegate void PtzGetCapabilitiesReturnDelegate(PtzCapabilities ptzCapabilities);
         public ITask PtzGetCapabilities(ResponseMsg responseMsg, CameraBasicInfo camera, PtzGetCapabilitiesReturnDelegate returnPtzCapabilities)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGetCapabilitiesCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzGetCapabilitiesAsync(camera); }),
+                return client.PtzGetCapabilitiesCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzGetCapabilitiesAsync(camera); },
                     delegate(object sender, PtzGetCapabilitiesCompletedEventArgs args)
                     {
                         returnPtzCapabilities(args.Result);
@@ -286,10 +277,9 @@ namespace LanteBex.Communication
 
         public ITask PtzControlCcr(ResponseMsg responseMsg, CameraBasicInfo camera, int? panSpeed, int? tiltSpeed, int? zoomSpeed)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzControlCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzControlAsync(camera, panSpeed, tiltSpeed, zoomSpeed); }),
+                return client.PtzControlCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzControlAsync(camera, panSpeed, tiltSpeed, zoomSpeed); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
@@ -297,51 +287,46 @@ namespace LanteBex.Communication
 
         public ITask PtzMoveToHomePosition(ResponseMsg responseMsg, CameraBasicInfo camera)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzMoveToHomePositionCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzMoveToHomePositionAsync(camera); }),
+                return client.PtzMoveToHomePositionCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzMoveToHomePositionAsync(camera); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
 
-         public ITask PtzIris(ResponseMsg responseMsg, CameraBasicInfo camera, int irisSpeed)
-         {
-             CallAsyncMethodHandler m = null;
-             using (ServiceClientCcr client = BuildClient())
-             {
-                 return client.PtzIrisCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzIrisAsync(camera, irisSpeed); }),
-                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
-             }
-         }
+        public ITask PtzIris(ResponseMsg responseMsg, CameraBasicInfo camera, int irisSpeed)
+        {
+            using (ServiceClientCcr client = BuildClient())
+            {
+                return client.PtzIrisCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzIrisAsync(camera, irisSpeed); },
+                    delegate(object sender, AsyncCompletedEventArgs args) { }); 
+            }
+        }
 
 
         public ITask PtzFocus(ResponseMsg responseMsg, CameraBasicInfo camera, int focusSpeed)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzFocusCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzFocusAsync(camera, focusSpeed); }),
+                return client.PtzFocusCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzFocusAsync(camera, focusSpeed); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
 
         public ITask PtzFlip180Degrees(ResponseMsg responseMsg, CameraBasicInfo camera)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzFlip180DegreesCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzFlip180DegreesAsync(camera); }),
+                return client.PtzFlip180DegreesCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzFlip180DegreesAsync(camera); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
 
         public ITask PtzMenu(ResponseMsg responseMsg, CameraBasicInfo camera, PtzMenuCommand ptzMenuCommand)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzMenuCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzMenuAsync(camera, ptzMenuCommand); }),
+                return client.PtzMenuCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzMenuAsync(camera, ptzMenuCommand); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
@@ -349,10 +334,9 @@ namespace LanteBex.Communication
         public delegate void GetPtzNumberOfSupportedPresetsReturnDelegate(int numberOfPresets);
         public ITask PtzGetNumberOfSupportedPresets(ResponseMsg responseMsg, CameraBasicInfo camera, GetPtzNumberOfSupportedPresetsReturnDelegate returnPtzNumberOfSupportedPresets)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGetNumberOfSupportedPresetCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzGetNumberOfSupportedPresetAsync(camera); }),
+                return client.PtzGetNumberOfSupportedPresetCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzGetNumberOfSupportedPresetAsync(camera); },
                     delegate(object sender, PtzGetNumberOfSupportedPresetCompletedEventArgs args)
                     {
                         returnPtzNumberOfSupportedPresets(args.Result);
@@ -363,16 +347,15 @@ namespace LanteBex.Communication
         public delegate void PtzGetPresetInfoReturnDelegate(PtzPresetInfo[] ptzPresetInfo);
         public ITask PtzGetPresetInfo(ResponseMsg responseMsg, CameraBasicInfo camera, PtzGetPresetInfoReturnDelegate returnPtzGetPresetInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGetPresetInfoCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender)
+                return client.PtzGetPresetInfoCcr(responseMsg, m_loginInfo, delegate(object sender)
                 {
                     PtzPresetInfo ptzPresetInfo = new PtzPresetInfo();
                     // An empty PtzPresetInfo is sent as the query argument. The service returns
                     // every preset for the camera.
                     client.PtzGetPresetInfoAsync(camera, ptzPresetInfo);
-                }),
+                },
                     delegate(object sender, PtzGetPresetInfoCompletedEventArgs args)
                     {
                         returnPtzGetPresetInfo(args.Result);
@@ -382,20 +365,18 @@ namespace LanteBex.Communication
 
         public ITask PtzGotoPreset(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPresetInfo ptzPresetInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGotoPresetCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzGotoPresetAsync(camera, ptzPresetInfo); }),
+                return client.PtzGotoPresetCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzGotoPresetAsync(camera, ptzPresetInfo); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
         public delegate void PtzCreateAndSavePresetInfoReturnDelegate(PtzPresetInfo ptzPresetInfo);
         public ITask PtzCreateAndSavePresetInfo(ResponseMsg responseMsg, CameraBasicInfo camera, string presetName, int presetNumber, PtzCreateAndSavePresetInfoReturnDelegate returnPtzCreateAndSavePresetInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzCreateAndSavePresetInfoCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzCreateAndSavePresetInfoAsync(camera, presetName, presetNumber); }),
+                return client.PtzCreateAndSavePresetInfoCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzCreateAndSavePresetInfoAsync(camera, presetName, presetNumber); },
                     delegate(object sender, PtzCreateAndSavePresetInfoCompletedEventArgs args) 
                     {
                         // This is the only callback that checks for null, so passing null here is
@@ -410,21 +391,19 @@ namespace LanteBex.Communication
 
         public ITask PtzDeletePreset(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPresetInfo ptzPresetInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzDeletePresetCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzDeletePresetAsync(camera, ptzPresetInfo); }),
+                return client.PtzDeletePresetCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzDeletePresetAsync(camera, ptzPresetInfo); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
 
-        public delegate void GetPtzNumberOfSupportedAuxiliariesReturnDelegate(int numberOfPresets);
+        public delegate void GetPtzNumberOfSupportedAuxiliariesReturnDelegate(int numberOfAuxiliaries);
         public ITask PtzGetNumberOfSupportedAuxiliaries(ResponseMsg responseMsg, CameraBasicInfo camera, GetPtzNumberOfSupportedAuxiliariesReturnDelegate returnPtzNumberOfSupportedAuxiliaries)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGetNumberOfSupportedAuxiliariesCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzGetNumberOfSupportedAuxiliariesAsync(camera); }),
+                return client.PtzGetNumberOfSupportedAuxiliariesCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzGetNumberOfSupportedAuxiliariesAsync(camera); },
                     delegate(object sender, PtzGetNumberOfSupportedAuxiliariesCompletedEventArgs args)
                     {
                         returnPtzNumberOfSupportedAuxiliaries(args.Result);
@@ -432,33 +411,30 @@ namespace LanteBex.Communication
             }
         }
 
-         public ITask PtzSetAuxiliary(ResponseMsg responseMsg, CameraBasicInfo camera, int auxiliaryNumber)
-         {
-             CallAsyncMethodHandler m = null;
-             using (ServiceClientCcr client = BuildClient())
-             {
-                 return client.PtzSetAuxiliaryCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzSetAuxiliaryAsync(camera, auxiliaryNumber); }),
-                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
-             }
+        public ITask PtzSetAuxiliary(ResponseMsg responseMsg, CameraBasicInfo camera, int auxiliaryNumber)
+        {
+            using (ServiceClientCcr client = BuildClient())
+            {
+                return client.PtzSetAuxiliaryCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzSetAuxiliaryAsync(camera, auxiliaryNumber); },
+                    delegate(object sender, AsyncCompletedEventArgs args) { }); 
+            }
         }
 
-         public ITask PtzClearAuxiliary(ResponseMsg responseMsg, CameraBasicInfo camera, int auxiliaryNumber)
-         {
-             CallAsyncMethodHandler m = null;
-             using (ServiceClientCcr client = BuildClient())
-             {
-                 return client.PtzClearAuxiliaryCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzClearAuxiliaryAsync(camera, auxiliaryNumber); }),
-                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
-             }
-         }
+        public ITask PtzClearAuxiliary(ResponseMsg responseMsg, CameraBasicInfo camera, int auxiliaryNumber)
+        {
+            using (ServiceClientCcr client = BuildClient())
+            {
+                return client.PtzClearAuxiliaryCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzClearAuxiliaryAsync(camera, auxiliaryNumber); },
+                    delegate(object sender, AsyncCompletedEventArgs args) { }); 
+            }
+        }
 
         public delegate void PtzIsLockedReturnDelegate(bool isLocked);
         public ITask PtzIsLocked(ResponseMsg responseMsg, CameraBasicInfo camera, PtzIsLockedReturnDelegate returnPtzIsLocked)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzIsLockedCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzIsLockedAsync(camera); }),
+                return client.PtzIsLockedCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzIsLockedAsync(camera); },
                    delegate(object sender, PtzIsLockedCompletedEventArgs args)
                    {
                        returnPtzIsLocked(args.Result);
@@ -466,34 +442,31 @@ namespace LanteBex.Communication
             }
         }
 
-         public ITask PtzLock(ResponseMsg responseMsg, CameraBasicInfo camera)
-         {
-             CallAsyncMethodHandler m = null;
-             using (ServiceClientCcr client = BuildClient())
-             {
-                 return client.PtzLockCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzLockAsync(camera); }),
-                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
-             }
+        public ITask PtzLock(ResponseMsg responseMsg, CameraBasicInfo camera)
+        {
+            using (ServiceClientCcr client = BuildClient())
+            {
+                return client.PtzLockCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzLockAsync(camera); },
+                    delegate(object sender, AsyncCompletedEventArgs args) { }); 
+            }
         }
 
-         public ITask PtzUnlock(ResponseMsg responseMsg, CameraBasicInfo camera)
-         {
-             CallAsyncMethodHandler m = null;
-             using (ServiceClientCcr client = BuildClient())
-             {
-                 return client.PtzUnlockCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzUnlockAsync(camera); }),
-                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
-             }
+        public ITask PtzUnlock(ResponseMsg responseMsg, CameraBasicInfo camera)
+        {
+            using (ServiceClientCcr client = BuildClient())
+            {
+                return client.PtzUnlockCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzUnlockAsync(camera); },
+                    delegate(object sender, AsyncCompletedEventArgs args) { }); 
+            }
         }
 
         public delegate void GetPtzNumberOfSupportedPatternReturnDelegate(int numberOfPatterns);
 
         public ITask PtzGetNumberOfSupportedPatterns(ResponseMsg responseMsg, CameraBasicInfo camera, GetPtzNumberOfSupportedPatternReturnDelegate returnPtzNumberOfSupportedPatterns)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGetNumberOfSupportedPatternCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzGetNumberOfSupportedPatternAsync(camera); }),
+                return client.PtzGetNumberOfSupportedPatternCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzGetNumberOfSupportedPatternAsync(camera); },
                     delegate(object sender, PtzGetNumberOfSupportedPatternCompletedEventArgs args)
                     {
                         returnPtzNumberOfSupportedPatterns(args.Result);
@@ -505,15 +478,14 @@ namespace LanteBex.Communication
 
         public ITask PtzGetPatternInfo(ResponseMsg responseMsg, CameraBasicInfo camera, PtzGetPatternInfoReturnDelegate returnPtzGetPatternInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzGetPatternInfoCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender)
+                return client.PtzGetPatternInfoCcr(responseMsg, m_loginInfo, delegate(object sender)
                 {
                     PtzPatternInfo ptzPatternInfo = new PtzPatternInfo();
                     // As with presets, an empty PtzPatternInfo is sent to request all patterns.
                     client.PtzGetPatternInfoAsync(camera, ptzPatternInfo);
-                }),
+                },
                     delegate(object sender, PtzGetPatternInfoCompletedEventArgs args)
                     {
                         returnPtzGetPatternInfo(args.Result);
@@ -523,10 +495,9 @@ namespace LanteBex.Communication
 
         public ITask PtzRunPattern(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPatternInfo ptzPatternInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzRunPatternCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzRunPatternAsync(camera, ptzPatternInfo); }),
+                return client.PtzRunPatternCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzRunPatternAsync(camera, ptzPatternInfo); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
@@ -534,30 +505,27 @@ namespace LanteBex.Communication
         
         public ITask PtzStartRecordingPattern(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPatternInfo ptzPatternInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzStartRecordingPatternCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzStartRecordingPatternAsync(camera, ptzPatternInfo); }),
+                return client.PtzStartRecordingPatternCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzStartRecordingPatternAsync(camera, ptzPatternInfo); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
 
         public ITask PtzStopRecordingPattern(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPatternInfo ptzPatternInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzStopRecordingPatternCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzStopRecordingPatternAsync(camera, ptzPatternInfo); }),
+                return client.PtzStopRecordingPatternCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzStopRecordingPatternAsync(camera, ptzPatternInfo); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
 
         public ITask PtzDeletePattern(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPatternInfo ptzPatternInfo)
         {
-            CallAsyncMethodHandler m = null;
             using (ServiceClientCcr client = BuildClient())
             {
-                return client.PtzDeletePatternCcr(responseMsg, m_loginInfo, m ?? (m = delegate(object sender) { client.PtzDeletePatternAsync(camera, ptzPatternInfo); }),
+                return client.PtzDeletePatternCcr(responseMsg, m_loginInfo, delegate(object sender) { client.PtzDeletePatternAsync(camera, ptzPatternInfo); },
                     delegate(object sender, AsyncCompletedEventArgs args) { }); 
             }
         }
