@@ -21,7 +21,7 @@ using System.ServiceModel;
         private const int DefaultIrisSpeed = 100;
         private const int DefaultFocusSpeed = 100;
         /// <summary>
-        /// Must equal the timer interval set in the constructor. The repeater subtracts this value
+        /// The timer interval set in the constructor. The repeater subtracts this value
         /// from the extra stop counters once per tick, as elapsed milliseconds.
         /// </summary>
         private const int PTZRepeatingDelay = 150;
@@ -51,9 +51,8 @@ using System.ServiceModel;
         {
             m_client = client;
             m_productCode = productCode;
-			// The interval must match PTZRepeatingDelay. The Elapsed handler is attached only when
-			// DoSendCommand starts the timer, not here.
-			m_ptzRepeaterTimer = new System.Timers.Timer(150);
+			// The Elapsed handler is attached only when DoSendCommand starts the timer, not here.
+			m_ptzRepeaterTimer = new System.Timers.Timer(PTZRepeatingDelay);
 			m_ptzRepeaterTimerStarted = false;
         }
 
@@ -135,9 +134,9 @@ using System.ServiceModel;
                     {
                         numberOfPresets = returnedNumberOfPresets;
                     });
-                     // Reported as the highest preset index, one less than the count: 16 supported
-                     // presets give 15. If the callback never runs, 0 gives -1.
-                     entity.Capabilities.UpdateOrAdd(ParameterType.PtzMaximumPreset, numberOfPresets - 1);
+                // Reported as the highest preset index, one less than the count: 16 supported
+                // presets give 15. If the callback never runs, 0 gives -1.
+                entity.Capabilities.UpdateOrAdd(ParameterType.PtzMaximumPreset, numberOfPresets - 1);
             }
 
             if (ptzCapabilities.HasFlag(PtzCapabilities.GetNbOfSupportedAuxiliaries))
@@ -181,22 +180,23 @@ using System.ServiceModel;
 				m_ptzRepeaterTimerStarted = true;
 				m_ptzRepeaterTimer.Start();
 			}
-            ParamValuePair zoomPair;
+            ParamValuePair directionPair;
             ParamValuePair speedPair;
 
             int panSpeed = 0;
             int tiltSpeed = 0;
             int zoomSpeed = 0;
+            int presetNumber = 0;
 
             switch (sendCommandParams.CommandType)
             {
                 case CommandType.PtzZoom:
-                    if (sendCommandParams.Params.TryGetValue(ParameterType.PtzParamDirection, out zoomPair) && sendCommandParams.Params.TryGetValue(ParameterType.PtzParamValue, out speedPair) && speedPair.TryGetIntValue(ref zoomSpeed))
+                    if (sendCommandParams.Params.TryGetValue(ParameterType.PtzParamDirection, out directionPair) && sendCommandParams.Params.TryGetValue(ParameterType.PtzParamValue, out speedPair) && speedPair.TryGetIntValue(ref zoomSpeed))
                     {
                         m_ptzRepeatableCommand.CurrentZoomSpeed = zoomSpeed;
                         // Only "wide" reverses the speed. Any other direction value zooms with the
                         // speed as given.
-                        if(zoomPair.Value=="wide")
+                        if(directionPair.Value=="wide")
                         {
                             m_ptzRepeatableCommand.CurrentZoomSpeed = -m_ptzRepeatableCommand.CurrentZoomSpeed;
                         }
@@ -215,12 +215,12 @@ using System.ServiceModel;
                     yield return m_client.PtzMoveToHomePosition(responseMsg, m_camera);
                     break;
                 case CommandType.PtzSetIris:
-                    if (sendCommandParams.Params.TryGetValue(ParameterType.PtzParamIris, out zoomPair))
+                    if (sendCommandParams.Params.TryGetValue(ParameterType.PtzParamIris, out directionPair))
                     {
                         int irisSpeed = DefaultIrisSpeed;
                         // A negative speed closes the iris. Any value other than "close" uses the
                         // default speed with a positive sign.
-                        if (zoomPair.Value == "close")
+                        if (directionPair.Value == "close")
                         {
                             irisSpeed *= -1;
                         }
@@ -231,12 +231,12 @@ using System.ServiceModel;
                     yield return m_client.PtzIris(responseMsg, m_camera, 0);
                     break;
                 case CommandType.PtzSetFocus:
-                    if (sendCommandParams.Params.TryGetValue(ParameterType.PtzParamFocus, out zoomPair))
+                    if (sendCommandParams.Params.TryGetValue(ParameterType.PtzParamFocus, out directionPair))
                     {
                         int focusSpeed = DefaultFocusSpeed;
                         // A negative speed focuses near. Any value other than "near" uses the
                         // default speed with a positive sign.
-                        if (zoomPair.Value == "near")
+                        if (directionPair.Value == "near")
                         {
                             focusSpeed *= -1;
                         }
@@ -258,7 +258,7 @@ using System.ServiceModel;
                 case CommandType.PtzMenuShow:
                 case CommandType.PtzEnter:
                     {
-                        PtzMenuCommand ptzMenuCommand = ConvertCommandTypetoPtzMenuCommand(sendCommandParams.CommandType);
+                        PtzMenuCommand ptzMenuCommand = ConvertCommandTypeToPtzMenuCommand(sendCommandParams.CommandType);
                         yield return m_client.PtzMenu(responseMsg, m_camera, ptzMenuCommand);
                     }
                     break;
@@ -271,11 +271,10 @@ using System.ServiceModel;
                     {
                         // Get the preset number.
                         ParamValuePair param;
-                        // panSpeed is reused here to hold the preset number.
-                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref panSpeed))
+                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref presetNumber))
                         {
                             PtzPresetInfo presetInfo = new PtzPresetInfo();
-                            presetInfo.Number = panSpeed;
+                            presetInfo.Number = presetNumber;
                             yield return m_client.PtzGotoPreset(responseMsg, m_camera, presetInfo);
                         }
                     }
@@ -283,10 +282,10 @@ using System.ServiceModel;
                 case CommandType.PtzSetPreset:
                     {
                         ParamValuePair param;
-                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref panSpeed))
+                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref presetNumber))
                         {
                             // The preset is saved with its own number as its name.
-                            yield return m_client.PtzCreateAndSavePresetInfo(responseMsg, m_camera, panSpeed.ToString(), panSpeed, null);
+                            yield return m_client.PtzCreateAndSavePresetInfo(responseMsg, m_camera, presetNumber.ToString(), presetNumber, null);
                         }
 
                     }
@@ -294,10 +293,10 @@ using System.ServiceModel;
                 case CommandType.PtzClearPreset:
                     {
                         ParamValuePair param;
-                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref panSpeed))
+                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref presetNumber))
                         {
                             PtzPresetInfo presetInfo = new PtzPresetInfo();
-                            presetInfo.Number = panSpeed;
+                            presetInfo.Number = presetNumber;
                             yield return m_client.PtzDeletePreset(responseMsg, m_camera, presetInfo);
                         }
                     }
@@ -306,9 +305,9 @@ using System.ServiceModel;
                 case CommandType.PtzSetAux:
                     {
                         ParamValuePair param;
-                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref panSpeed))
+                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref presetNumber))
                         {
-                            yield return m_client.PtzSetAuxiliary(responseMsg, m_camera, panSpeed);
+                            yield return m_client.PtzSetAuxiliary(responseMsg, m_camera, presetNumber);
                         }
                     }
                     break;
@@ -316,29 +315,29 @@ using System.ServiceModel;
                 case CommandType.PtzClearAux:
                     {
                         ParamValuePair param;
-                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref panSpeed))
+                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref presetNumber))
                         {
-                            yield return m_client.PtzClearAuxiliary(responseMsg, m_camera, panSpeed);
+                            yield return m_client.PtzClearAuxiliary(responseMsg, m_camera, presetNumber);
                         }
                     }
                     break;
 
                 case CommandType.PtzEnableAutoTour:
-                    // CallPtzPresetCommand returns null when the pattern number is missing or is
+                    // CallPtzPatternCommand returns null when the pattern number is missing or is
                     // not an integer.
-                    yield return CallPtzPresetCommand(m_client.PtzRunPattern, responseMsg, sendCommandParams.Params);
+                    yield return CallPtzPatternCommand(m_client.PtzRunPattern, responseMsg, sendCommandParams.Params);
                     break;
 
                 case CommandType.PtzStartRecordingAutoTour:
-                    yield return CallPtzPresetCommand(m_client.PtzStartRecordingPattern, responseMsg, sendCommandParams.Params);
+                    yield return CallPtzPatternCommand(m_client.PtzStartRecordingPattern, responseMsg, sendCommandParams.Params);
                     break;
 
                 case CommandType.PtzStopRecordingAutoTour:
-                    yield return CallPtzPresetCommand(m_client.PtzStopRecordingPattern, responseMsg, sendCommandParams.Params);
+                    yield return CallPtzPatternCommand(m_client.PtzStopRecordingPattern, responseMsg, sendCommandParams.Params);
                     break;
 
                 case CommandType.PtzClearAutoTour:
-                    yield return CallPtzPresetCommand(m_client.PtzDeletePattern, responseMsg, sendCommandParams.Params);
+                    yield return CallPtzPatternCommand(m_client.PtzDeletePattern, responseMsg, sendCommandParams.Params);
                     break;
 
                 case CommandType.PtzPanUpdate:
@@ -370,9 +369,9 @@ using System.ServiceModel;
                         ParamValuePair param;
                         // The special command code travels in the preset number parameter.
                         // ExecuteSpecificCommand maps the codes.
-                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref panSpeed))
+                        if (sendCommandParams.Params.TryGetValue(ParameterType.PtzPresetNumber, out param) && param.TryGetIntValue(ref presetNumber))
                         {
-                            yield return ExecuteSpecificCommand(responseMsg, panSpeed);
+                            yield return ExecuteSpecificCommand(responseMsg, presetNumber);
                         }
                     }
                     break;
@@ -407,7 +406,7 @@ using System.ServiceModel;
             }
             try
             {
-                bool allCommandStopSend = true;
+                bool allStopsSent = true;
                 int? panSpeed = null;
                 int? tiltSpeed = null;
                 int? zoomSpeed = null;
@@ -429,7 +428,7 @@ using System.ServiceModel;
                     zoomSpeed = m_ptzRepeatableCommand.CurrentZoomSpeed;
                     m_ptzRepeatableCommand.ZoomStopSent = true;
                 }
-                allCommandStopSend = true;
+                allStopsSent = true;
                 // The extra stop counter starts at PTZAdditionalStopDelay and drops by
                 // PTZRepeatingDelay on each tick. From 1000 it goes 850, 700, 550, 400, 250, 100.
                 // At 100 it falls inside (0, 150], so the seventh tick after the stop sends the
@@ -442,8 +441,8 @@ using System.ServiceModel;
                 }               
                 else if (m_ptzRepeatableCommand.AdditionalPanStopCount > PTZRepeatingDelay)
                 {
-                     allCommandStopSend = false;
-                     m_ptzRepeatableCommand.AdditionalPanStopCount -= PTZRepeatingDelay;
+                    allStopsSent = false;
+                    m_ptzRepeatableCommand.AdditionalPanStopCount -= PTZRepeatingDelay;
                 }
                 if (m_ptzRepeatableCommand.AdditionalTiltStopCount > 0 && m_ptzRepeatableCommand.AdditionalTiltStopCount <= PTZRepeatingDelay)
                 {
@@ -452,7 +451,7 @@ using System.ServiceModel;
                 }
                 else if(m_ptzRepeatableCommand.AdditionalTiltStopCount > PTZRepeatingDelay)
                 {
-                    allCommandStopSend = false;
+                    allStopsSent = false;
                     m_ptzRepeatableCommand.AdditionalTiltStopCount -= PTZRepeatingDelay;
                 }
                 if (m_ptzRepeatableCommand.AdditionalZoomStopCount > 0 && m_ptzRepeatableCommand.AdditionalZoomStopCount <= PTZRepeatingDelay)
@@ -462,7 +461,7 @@ using System.ServiceModel;
                 }                
                 else if (m_ptzRepeatableCommand.AdditionalZoomStopCount > PTZRepeatingDelay)
                 {
-                    allCommandStopSend = false;
+                    allStopsSent = false;
                     m_ptzRepeatableCommand.AdditionalZoomStopCount -= PTZRepeatingDelay;
                 }
                 // A tick that sends anything keeps the timer alive. The timer stops only on a tick
@@ -470,9 +469,9 @@ using System.ServiceModel;
                 if (((panSpeed != null) || (tiltSpeed != null) || (zoomSpeed != null)))
                 {
                     m_client.CallInNewClient(client => client.PtzControl(Camera, panSpeed, tiltSpeed, zoomSpeed));
-                    allCommandStopSend = false;
+                    allStopsSent = false;
                 }
-                if (allCommandStopSend)
+                if (allStopsSent)
                 {
                     // Also detaches the handler, so the next DoSendCommand can attach it again
                     // without the handler running twice per tick.
@@ -489,7 +488,7 @@ using System.ServiceModel;
         /// Wraps a pattern call. The number from PtzPresetNumber serves as both the pattern number
         /// and its name. Returns null when the parameter is absent or is not an integer.
         /// </summary>
-        private ITask CallPtzPresetCommand(PtzPresetCommandDelegate ptzPresetCommandDelegate, ResponseMsg responseMsg, ParamValuePairContainer commandParams)
+        private ITask CallPtzPatternCommand(PtzPatternCommandDelegate ptzPatternCommand, ResponseMsg responseMsg, ParamValuePairContainer commandParams)
         {
             ITask returnValue = null;
             int numberValue = 0;
@@ -499,7 +498,7 @@ using System.ServiceModel;
                 PtzPatternInfo patternInfo = new PtzPatternInfo();
                 patternInfo.Name = numberValue.ToString();
                 patternInfo.Number = numberValue;
-                returnValue = ptzPresetCommandDelegate(responseMsg, m_camera, patternInfo);
+                returnValue = ptzPatternCommand(responseMsg, m_camera, patternInfo);
             }
 
             return returnValue;
@@ -534,7 +533,7 @@ using System.ServiceModel;
         /// <summary>
         /// Any command not listed maps to Hide, the same as PtzMenu.
         /// </summary>
-        private PtzMenuCommand ConvertCommandTypetoPtzMenuCommand(CommandType commandType)
+        private PtzMenuCommand ConvertCommandTypeToPtzMenuCommand(CommandType commandType)
         {
             PtzMenuCommand returnValue = PtzMenuCommand.Hide;
             switch(commandType)            
@@ -558,7 +557,7 @@ using System.ServiceModel;
                     returnValue = PtzMenuCommand.Up;
                     break;
                 case CommandType.PtzEnter:
-                      returnValue = PtzMenuCommand.Enter;
+                    returnValue = PtzMenuCommand.Enter;
                     break;
                 default:
                     break;
@@ -765,7 +764,7 @@ using System.ServiceModel;
         }
 
         // delegates
-        private delegate ITask PtzPresetCommandDelegate(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPatternInfo patternInfo);
+        private delegate ITask PtzPatternCommandDelegate(ResponseMsg responseMsg, CameraBasicInfo camera, PtzPatternInfo patternInfo);
 
         #region IDisposable Members
         private bool m_isDisposed;

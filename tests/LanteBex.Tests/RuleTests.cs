@@ -55,14 +55,14 @@ namespace LanteBex.Tests
         [Fact]
         public void MenuCommandsMapToTheirKeysAndOthersHideTheMenu()
         {
-            Assert.Equal(PtzMenuCommand.Up, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzUp));
-            Assert.Equal(PtzMenuCommand.Down, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzDown));
-            Assert.Equal(PtzMenuCommand.Left, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzLeft));
-            Assert.Equal(PtzMenuCommand.Right, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzRight));
-            Assert.Equal(PtzMenuCommand.Show, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzMenuShow));
-            Assert.Equal(PtzMenuCommand.Enter, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzEnter));
-            Assert.Equal(PtzMenuCommand.Hide, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzMenu));
-            Assert.Equal(PtzMenuCommand.Hide, Call("ConvertCommandTypetoPtzMenuCommand", CommandType.PtzZoom));
+            Assert.Equal(PtzMenuCommand.Up, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzUp));
+            Assert.Equal(PtzMenuCommand.Down, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzDown));
+            Assert.Equal(PtzMenuCommand.Left, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzLeft));
+            Assert.Equal(PtzMenuCommand.Right, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzRight));
+            Assert.Equal(PtzMenuCommand.Show, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzMenuShow));
+            Assert.Equal(PtzMenuCommand.Enter, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzEnter));
+            Assert.Equal(PtzMenuCommand.Hide, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzMenu));
+            Assert.Equal(PtzMenuCommand.Hide, Call("ConvertCommandTypeToPtzMenuCommand", CommandType.PtzZoom));
         }
     }
 }
