@@ -101,21 +101,21 @@ namespace LanteBex
 
         private int KeepAlive()
         {
-            int TTL = 0;
+            int ttl = 0;
             CallInNewClient(delegate(ZalreNix.ServiceClientCcr svc)
                         {
-                            TTL = svc.SessionKeepAlive();
+                            ttl = svc.SessionKeepAlive();
                         });
-            return ConvertTtlToInterval(TTL);
+            return ConvertTtlToInterval(ttl);
         }
 
-        protected int ConvertTtlToInterval(int TTL)
+        protected int ConvertTtlToInterval(int ttl)
         {
-            if (TTL > 0)
+            if (ttl > 0)
             {
                 // TTL is taken as seconds and turned into milliseconds, with the keep-alive sent
                 // three times per TTL. For example, a TTL of 60 gives 60 * 1000 / 3 = 20000 ms.
-                return (TTL * 1000 / 3);
+                return (ttl * 1000 / 3);
             }
             else
             {
@@ -187,31 +187,31 @@ namespace LanteBex
             // must be set by a login first.
             using (new OperationContextScope(client.InnerChannel))
             {
-                MessageHeader SessionKey = MessageHeader.CreateHeader("SessionKey", // Name 
+                MessageHeader sessionKey = MessageHeader.CreateHeader("SessionKey", // Name 
                     "http://schemas.syravex.com/2010/04/12/ZalreNix/", // Namespace
                     m_loginInfo.SessionID);
 
-                OperationContext.Current.OutgoingMessageHeaders.Add(SessionKey);
+                OperationContext.Current.OutgoingMessageHeaders.Add(sessionKey);
                 toCall();
             }
         }
 
         protected string Encrypt(string str, string strModulus, string strExponent)
         {
-            using (RSACryptoServiceProvider RSA = new RSACryptoServiceProvider())
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
             {
                 RSAParameters param = new RSAParameters
                 {
                     Exponent = Convert.FromBase64String(strExponent),
                     Modulus = Convert.FromBase64String(strModulus)
                 };
-                RSA.ImportParameters(param);
+                rsa.ImportParameters(param);
                 // The server must decode the string as UTF-16, two bytes per char.
-                UnicodeEncoding ByteConverter = new UnicodeEncoding();
-                byte[] dataToEncrypt = ByteConverter.GetBytes(str);
+                UnicodeEncoding byteConverter = new UnicodeEncoding();
+                byte[] dataToEncrypt = byteConverter.GetBytes(str);
                 // Passing false selects PKCS#1 v1.5 padding. With a 1024-bit key, input is capped
                 // at 117 bytes, which is 58 chars.
-                byte[] encryptedData = RSA.Encrypt(dataToEncrypt, false);
+                byte[] encryptedData = rsa.Encrypt(dataToEncrypt, false);
                 return Convert.ToBase64String(encryptedData);
             }
         }
@@ -227,18 +227,18 @@ namespace LanteBex
             get
             {
                 // Throws if DranenorServiceUri is empty or relative.
-                Uri URI = new System.Uri(DranenorServiceUri);
+                Uri uri = new System.Uri(DranenorServiceUri);
                 // Returns the host only, with IPv6 brackets removed.
-                return URI.DnsSafeHost;
+                return uri.DnsSafeHost;
             }
         }
         public int ServerPort
         {
             get
             {
-                Uri URI = new System.Uri(DranenorServiceUri);
+                Uri uri = new System.Uri(DranenorServiceUri);
                 // Returns the scheme's default port when none is given, for example 80 for http.
-                return URI.Port;
+                return uri.Port;
             }
         }
     }

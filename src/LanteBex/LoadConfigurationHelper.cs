@@ -35,19 +35,19 @@ namespace LanteBex
         }
 
         public static Boolean LoadBinding(String bindingsFolderPath, SyravexDranenorDriverConfiguration driverConfig, 
-                                          String DranenorServiceUrl, out Binding dranenorServicebinding)
+                                          String dranenorServiceUrl, out Binding dranenorServiceBinding)
         {
             Boolean bindingLoaded = false;
-            dranenorServicebinding = null;
+            dranenorServiceBinding = null;
 
             try
             {
 
                 //extract service end-point protocol from the URL
-                String endPointProtocol = DranenorServiceUrl.Substring(0,DranenorServiceUrl.IndexOf(':'));
+                String endPointProtocol = dranenorServiceUrl.Substring(0,dranenorServiceUrl.IndexOf(':'));
 
                 //find end-point protocol in the binding protocol XML node list
-                String bindingXml = findBindingByProtocol(endPointProtocol, bindingsFolderPath, driverConfig);
+                String bindingXml = FindBindingByProtocol(endPointProtocol, bindingsFolderPath, driverConfig);
 
                 //load from respective binding XML file
                 if (bindingXml.Length > 0)
@@ -77,12 +77,12 @@ namespace LanteBex
                     }
 
                     // Create WS binding
-                    dranenorServicebinding =
+                    dranenorServiceBinding =
                         (Binding)bindingCollectionElement.BindingType.Assembly.CreateInstance(bindingCollectionElement.BindingType.FullName);
 
                     {
                         IBindingConfigurationElement e = bindingCollectionElement.ConfiguredBindings[0];
-                        e.ApplyConfiguration(dranenorServicebinding);
+                        e.ApplyConfiguration(dranenorServiceBinding);
 
                         bindingLoaded = true;
                     }		
@@ -100,7 +100,7 @@ namespace LanteBex
         /// Returns an empty string when no protocol matches or the file cannot be read. The folder
         /// path is joined by plain concatenation, so it needs its own trailing separator.
         /// </summary>
-        private static String findBindingByProtocol(String protocolStr, String bindingFolderPath, SyravexDranenorDriverConfiguration driverConfig)
+        private static String FindBindingByProtocol(String protocolStr, String bindingFolderPath, SyravexDranenorDriverConfiguration driverConfig)
         {
             String fileName = "";
             foreach (SyravexDranenorBinding syravexBinding in driverConfig.BindingList)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
-using ZalreNixa = ZalreNix;
 using System.Security.Cryptography;
 using System.IO;
 using System.ServiceModel.Channels;
@@ -19,7 +18,7 @@ namespace LanteBex
         /// Builds a deterministic unit GUID: six zero bytes, then the disambiguator, then eight
         /// bytes derived from site and resource.
         /// </summary>
-        public static Guid GenerateGuidFromUnitInfo(ZalreNixa.CameraBasicInfo unitInfo, uint guidDisambiguator)
+        public static Guid GenerateGuidFromUnitInfo(CameraBasicInfo unitInfo, uint guidDisambiguator)
         {
             // SiteResourceID must be a GUID string, otherwise this throws FormatException.
             Guid siteGuid = new Guid(unitInfo.SiteResourceID);

@@ -272,7 +272,7 @@ namespace LanteBex.Discovery
                 {
                     if (ip == null)
                     {
-                        ip = IPAddress.Parse("0.0.0.0");
+                        ip = IPAddress.Any;
                     }
                 }
 
